@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public enum FacingDir {
+    Left, Right, Up, Down
+}
