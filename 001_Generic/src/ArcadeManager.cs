@@ -11,7 +11,7 @@ public class ArcadeManager : MonoBehaviour {
 	public static bool checkLVL=true;
 	public static LevelManager.EnemyColor prevColor;
 	public static LevelManager.EnemyColor prevOtherColor;
-	public static FacingDir prevEnDir=FacingDir.left;
+	public static FacingDir prevEnDir=FacingDir.Left;
 	
 	// wywo³ywane gdy starty z menu
 	public static void Begin_Arcade(){
@@ -56,43 +56,43 @@ public class ArcadeManager : MonoBehaviour {
 		
 		if(CURR_LEVEL==5 && Game.MEDAL_ARCADE<512){
 			Game.MEDAL_ARCADE=512;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==10 && Game.MEDAL_ARCADE<768){
 			Game.MEDAL_ARCADE=768;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==15 && Game.MEDAL_ARCADE<896){
 			Game.MEDAL_ARCADE=896;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==20 && Game.MEDAL_ARCADE<960){
 			Game.MEDAL_ARCADE=960;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==25 && Game.MEDAL_ARCADE<992){
 			Game.MEDAL_ARCADE=992;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==30 && Game.MEDAL_ARCADE<1008){
 			Game.MEDAL_ARCADE=1008;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==35 && Game.MEDAL_ARCADE<1016){
 			Game.MEDAL_ARCADE=1016;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==40 && Game.MEDAL_ARCADE<1020){
 			Game.MEDAL_ARCADE=1020;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==45 && Game.MEDAL_ARCADE<1022){
 			Game.MEDAL_ARCADE=1022;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 		}else if(CURR_LEVEL==50 && Game.MEDAL_ARCADE<1023){
 			Game.MEDAL_ARCADE=1023;
-			CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+			CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			newMedal=true;
 			info=LanguageJALTANIX.MEDAL_ARCADE;
 		}
@@ -108,9 +108,9 @@ public class ArcadeManager : MonoBehaviour {
 	
 	//generowanie losowej pozycji
 	public static Vector3 GetRandomPos(){
-		FacingDir newDir=FacingDir.left;
-		if(prevEnDir==FacingDir.left)
-			newDir=FacingDir.right;
+		FacingDir newDir=FacingDir.Left;
+		if(prevEnDir==FacingDir.Left)
+			newDir=FacingDir.Right;
 		
 		float xRes=getRandomPosX(newDir);
 		prevEnDir=newDir;
@@ -123,7 +123,7 @@ public class ArcadeManager : MonoBehaviour {
 		GameObject newEnemy=LevelManager.getEnemy(1, pos);
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(newEnemy.collider, CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
 		setNextColor(newEnemy);
-		if(prevEnDir==FacingDir.left)
+		if(prevEnDir==FacingDir.Left)
 			((EnemyScript)newEnemy.GetComponent ("EnemyScript")).speed_x=-1;
 		newEnemy.rigidbody.AddForce(Vector3.up*200);
 	}
@@ -134,7 +134,7 @@ public class ArcadeManager : MonoBehaviour {
 	public static float getRandomPosX(FacingDir dir){
 		float posMAX= -2;
 		float posMIN= -14;
-		if(dir==FacingDir.left){
+		if(dir==FacingDir.Left){
 			posMAX=  10.5f;
 			posMIN= -2;
 		}

@@ -10,10 +10,8 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum LanguageType{pl,en};
 public enum GameState {Menu_Main,Game,End_Level,Highscore_Input,Ending,Continue,Highscore,Intro,Medals};
 public enum GameMode {Camp, Arcade};
-public enum FacingDir { LEFT, RIGHT};
 /// <summary>
 /// A single instance does the work; Start stores it in GAME_INSTANCE so static helpers such as
 /// DoSkrzynia_Wabik can reach its audio source and clips.
@@ -22,7 +20,7 @@ public class Game : MonoBehaviour {
 	
     //info
     public static string VER = "ver. 1.0.4";
-    public static LanguageType Language = LanguageType.pl; //WYBOR JEZYKA
+    public static LanguageType Language = LanguageType.Polski; //WYBOR JEZYKA
 	
 	public static bool SOUND_ON = true;
 
@@ -308,7 +306,7 @@ public class Game : MonoBehaviour {
 	public static float playerHitboxX = 0.225f;
 	public static float playerHitboxY= 0.1f;
 	
-	public static FacingDir facingDir = FacingDir.RIGHT;
+	public static FacingDir facingDir = FacingDir.Right;
 	
 	public static GameObject SCRIPTS;
 	
@@ -409,7 +407,7 @@ public class Game : MonoBehaviour {
 
 		
 		switch(Language){
-			case LanguageType.en:
+			case LanguageType.English:
 				Vector3 tt = L_VALUE_SHOTS.transform.position;
 				tt.x+=0.021999955f;
 				L_VALUE_SHOTS.transform.position = tt;

@@ -303,7 +303,7 @@ public class Highscore : MonoBehaviour
 		{				
 			// Polish selects the Polish ranking page, and every other language gets the English
 			// one.
-			if(Game.Language == LanguageType.LANGUAGE_PL)
+			if(Game.Language == LanguageType.Polski)
 			{
 				Application.OpenURL("http://highscores.example/games_inv_hs_pl.php");
 			}

@@ -6,7 +6,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		if ( Game.Language != LanguageType.Polish ) return;   		// remain default language
+		if ( Game.Language != LanguageType.Polski ) return;   		// remain default language
 
 		GameObject lb;
 
@@ -28,7 +28,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "YOU DISAPPOINTED\n   THE MANKIND !";
-			case LanguageType.Polish: 		return "ZAWIODŁEŚ LUDZKOŚĆ !";
+			case LanguageType.Polski: 		return "ZAWIODŁEŚ LUDZKOŚĆ !";
 			default:						return "YOU DISAPPOINTED\n   THE MANKIND !";
 			}
 		}
@@ -38,7 +38,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "IT'S DISAPPOINTING !";
-			case LanguageType.Polish: 		return "NIE PODOŁAŁEŚ !";
+			case LanguageType.Polski: 		return "NIE PODOŁAŁEŚ !";
 			default:						return "IT'S DISAPPOINTING !";
 			}
 		}
@@ -49,7 +49,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return new Vector3(0.30f, 0.80f, 2.0f);
-			case LanguageType.Polish: 		return new Vector3(0.18f, 0.75f, 2.0f);
+			case LanguageType.Polski: 		return new Vector3(0.18f, 0.75f, 2.0f);
 			default:						return new Vector3(0.30f, 0.80f, 2.0f);
 			}
 		}
@@ -59,7 +59,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return new Vector3(0.25f, 0.80f, 2.0f);
-			case LanguageType.Polish: 		return new Vector3(0.30f, 0.75f, 2.0f);
+			case LanguageType.Polski: 		return new Vector3(0.30f, 0.75f, 2.0f);
 			default:						return new Vector3(0.25f, 0.80f, 2.0f);
 			}
 		}
@@ -70,7 +70,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "L E V E L  C O M P L E T E D !";
-			case LanguageType.Polish: 		return "P O Z I O M  U K O Ń C Z O N Y !";
+			case LanguageType.Polski: 		return "P O Z I O M  U K O Ń C Z O N Y !";
 			default:						return "L E V E L  C O M P L E T E D !";
 			}
 		}
@@ -80,7 +80,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 			default:						return new Vector3(0.25f, 0.60f, 2.0f);
 			}
 		}
@@ -91,7 +91,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "CAMPAIGN";
-			case LanguageType.Polish: 		return "KAMPANIA";
+			case LanguageType.Polski: 		return "KAMPANIA";
 			default:						return "CAMPAIGN";
 			}
 		}
@@ -111,7 +111,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Episode:";
-			case LanguageType.Polish: 		return "Epizod:";
+			case LanguageType.Polski: 		return "Epizod:";
 			default:						return "Episode:";
 			}
 		}
@@ -122,7 +122,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English:  	return "FIRE AT WILL!";
-			case LanguageType.Polish: 		return "WAL ILE WLEZIE!";
+			case LanguageType.Polski: 		return "WAL ILE WLEZIE!";
 			default:						return "FIRE AT WILL!";
 			}
 		}
@@ -132,7 +132,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English:  	return "HIGH SCORE";
-			case LanguageType.Polish: 		return "NAJLEPSZE WYNIKI";
+			case LanguageType.Polski: 		return "NAJLEPSZE WYNIKI";
 			default:						return "HIGH SCORE";
 			}
 		}
@@ -142,7 +142,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English:  	return "MEDALS";
-			case LanguageType.Polish: 		return "MEDALE";
+			case LanguageType.Polski: 		return "MEDALE";
 			default:						return "MEDALS";
 			}
 		}
@@ -152,7 +152,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "ABOUT";
-			case LanguageType.Polish: 		return "O GRZE";
+			case LanguageType.Polski: 		return "O GRZE";
 			default:						return "ABOUT";
 			}
 		}
@@ -162,7 +162,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Unlock full game by token";
-			case LanguageType.Polish: 		return "Odblokuj pełną grę za pomocą kodu";
+			case LanguageType.Polski: 		return "Odblokuj pełną grę za pomocą kodu";
 			default:						return "Unlock full game by token";
 			}
 		}
@@ -172,7 +172,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Unlock";
-			case LanguageType.Polish: 		return "Odblokuj";
+			case LanguageType.Polski: 		return "Odblokuj";
 			default:						return "Unlock";
 			}
 		}
@@ -183,7 +183,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Buy token to unlock the game - single use for computer";
-			case LanguageType.Polish: 		return "Kup kod do odblokowania gry - jednorazowe użycie dla komputera";
+			case LanguageType.Polski: 		return "Kup kod do odblokowania gry - jednorazowe użycie dla komputera";
 			default:						return "Buy token to unlock the game - single use for computer";
 			}
 		}
@@ -193,7 +193,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Buy coins (you have ";
-			case LanguageType.Polish: 		return "Kup monety (masz ";
+			case LanguageType.Polski: 		return "Kup monety (masz ";
 			default:						return "Buy coins (you have ";
 			}
 		}
@@ -203,7 +203,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "How many to buy (min. 5):";
-			case LanguageType.Polish: 		return "Ile monet kupić (min. 5):";
+			case LanguageType.Polski: 		return "Ile monet kupić (min. 5):";
 			default:						return "How many to buy (min. 5):";
 			}
 		}
@@ -213,7 +213,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Incorrect token";
-			case LanguageType.Polish: 		return "Nieprawidłowy kod";
+			case LanguageType.Polski: 		return "Nieprawidłowy kod";
 			default:						return "Incorrect token";
 			}
 		}
@@ -223,7 +223,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Token already used";
-			case LanguageType.Polish: 		return "Kod został już użyty";
+			case LanguageType.Polski: 		return "Kod został już użyty";
 			default:						return "Token already used";
 			}
 		}
@@ -233,7 +233,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Game is now unlocked";
-			case LanguageType.Polish: 		return "Gra została odblokowana";
+			case LanguageType.Polski: 		return "Gra została odblokowana";
 			default:						return "Game is now unlocked";
 			}
 		}
@@ -244,7 +244,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "PAYMENTS";
-			case LanguageType.Polish: 		return "PŁATNOŚCI";
+			case LanguageType.Polski: 		return "PŁATNOŚCI";
 			default:						return "PAYMENTS";
 			}
 		}
@@ -255,7 +255,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "CREDITS";
-			case LanguageType.Polish: 		return "O TWÓRCACH";
+			case LanguageType.Polski: 		return "O TWÓRCACH";
 			default:						return "CREDITS";
 			}
 		}
@@ -265,7 +265,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "QUIT";
-			case LanguageType.Polish: 		return "WYJŚCIE";
+			case LanguageType.Polski: 		return "WYJŚCIE";
 			default:						return "QUIT";
 			}
 		}
@@ -275,7 +275,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LANGUAGE";
-			case LanguageType.Polish: 		return "JĘZYK";
+			case LanguageType.Polski: 		return "JĘZYK";
 			default:						return "LANGUAGE";
 			}
 		}
@@ -285,7 +285,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "SOUND";
-			case LanguageType.Polish: 		return "DŹWIĘK";
+			case LanguageType.Polski: 		return "DŹWIĘK";
 			default:						return "SOUND";
 			}
 		}
@@ -295,7 +295,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "ON";
-			case LanguageType.Polish: 		return "TAK";
+			case LanguageType.Polski: 		return "TAK";
 			default:						return "ON";
 			}
 		}
@@ -305,7 +305,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "OFF";
-			case LanguageType.Polish: 		return "NIE";
+			case LanguageType.Polski: 		return "NIE";
 			default:						return "OFF";
 			}
 		}	
@@ -315,7 +315,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Error while saving config file.\n\rCheck the permissions for directory.";
-			case LanguageType.Polish: 		return "Nie można zapisać pliku konfiguracyjnego.\n\rSprawdź uprawnienia do katalogu.";
+			case LanguageType.Polski: 		return "Nie można zapisać pliku konfiguracyjnego.\n\rSprawdź uprawnienia do katalogu.";
 			default:						return "Error while saving config file.\n\rCheck the permissions for directory.";
 			}
 		}	
@@ -325,7 +325,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Error while load config file.\n\rCheck the permissions for directory.";
-			case LanguageType.Polish: 		return "Nie można odczytać pliku konfiguracyjnego.\n\rSprawdź uprawnienia do katalogu.";
+			case LanguageType.Polski: 		return "Nie można odczytać pliku konfiguracyjnego.\n\rSprawdź uprawnienia do katalogu.";
 			default:						return "Error while load config file.\n\rCheck the permissions for directory.";
 			}
 		}	
@@ -338,7 +338,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "G D O  M E D A L S";
-			case LanguageType.Polish: 		return "M E D A L E  G D O";
+			case LanguageType.Polski: 		return "M E D A L E  G D O";
 			default:						return "G D O  M E D A L S";
 			}
 		}
@@ -348,7 +348,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "N O  M I S S E D  S H O T S";
-			case LanguageType.Polish: 		return "B E Z  C H Y B I O N Y C H  S T R Z A Ł Ó W";
+			case LanguageType.Polski: 		return "B E Z  C H Y B I O N Y C H  S T R Z A Ł Ó W";
 			default:						return "N O  M I S S E D  S H O T S";
 			}
 		}
@@ -358,7 +358,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "N O  F I E L D S  U S E D";
-			case LanguageType.Polish: 		return "B E Z  U Ż Y T Y C H  O S Ł O N";
+			case LanguageType.Polski: 		return "B E Z  U Ż Y T Y C H  O S Ł O N";
 			default:						return "N O  F I E L D S  U S E D";
 			}
 		}
@@ -368,7 +368,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "A R C A D E  M O D E  L E V E L";
-			case LanguageType.Polish: 		return "P O Z I O M  T R Y B U  A R C A D E";
+			case LanguageType.Polski: 		return "P O Z I O M  T R Y B U  A R C A D E";
 			default:						return "A R C A D E  M O D E  L E V E L";
 			}
 		}
@@ -378,7 +378,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Contact e-mail: office@gamestudio.example";
-			case LanguageType.Polish: 		return "E-mail kontaktowy: office@gamestudio.example";
+			case LanguageType.Polski: 		return "E-mail kontaktowy: office@gamestudio.example";
 			default:						return "Contact e-mail: office@gamestudio.example";
 			}
 		}	
@@ -388,7 +388,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "$ " + 2.99f.ToString();
-			case LanguageType.Polish: 		return 7.99f.ToString().Replace(".", ",") + " PLN";
+			case LanguageType.Polski: 		return 7.99f.ToString().Replace(".", ",") + " PLN";
 			default:						return "$ " + 2.99f.ToString();
 			}
 		}	
@@ -398,7 +398,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "$ " + 0.25f.ToString();
-			case LanguageType.Polish: 		return 0.50f.ToString().Replace(".", ",") + " PLN";
+			case LanguageType.Polski: 		return 0.50f.ToString().Replace(".", ",") + " PLN";
 			default:						return "$ " + 0.25f.ToString();
 			}
 		}	
@@ -408,7 +408,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "E-mail address is not valid";
-			case LanguageType.Polish: 		return "Podaj prawidłowy adres E-mail";
+			case LanguageType.Polski: 		return "Podaj prawidłowy adres E-mail";
 			default:						return "E-mail address is not valid";
 			}
 		}	
@@ -418,7 +418,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Coins quantity is not valid";
-			case LanguageType.Polish: 		return "Podaj prawidłową ilość monet";
+			case LanguageType.Polski: 		return "Podaj prawidłową ilość monet";
 			default:						return "Coins quantity is not valid";
 			}
 		}	
@@ -428,7 +428,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Get purchased coins";
-			case LanguageType.Polish: 		return "Pobierz kupione monety";
+			case LanguageType.Polski: 		return "Pobierz kupione monety";
 			default:						return "Get purchased coins";
 			}
 		}	
@@ -438,7 +438,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "There are no coins";
-			case LanguageType.Polish: 		return "Brak monet do pobrania";
+			case LanguageType.Polski: 		return "Brak monet do pobrania";
 			default:						return "There are no coins";
 			}
 		}	
@@ -448,7 +448,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Error when connecting to server";
-			case LanguageType.Polish: 		return "Nie można pobrać monet z serwera";
+			case LanguageType.Polski: 		return "Nie można pobrać monet z serwera";
 			default:						return "Error when connecting to server";
 			}
 		}	
@@ -458,7 +458,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Coins added: ";
-			case LanguageType.Polish: 		return "Dodano monet: ";
+			case LanguageType.Polski: 		return "Dodano monet: ";
 			default:						return "Coins added: ";
 			}
 		}	
@@ -469,7 +469,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "EPISODE";
-			case LanguageType.Polish: 		return "EPIZOD";
+			case LanguageType.Polski: 		return "EPIZOD";
 			default:						return "EPISODE";
 			}
 		}	
@@ -479,7 +479,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "any key...";
-			case LanguageType.Polish: 		return "dowolny klawisz...";
+			case LanguageType.Polski: 		return "dowolny klawisz...";
 			default:						return "any key...";
 			}
 		}	
@@ -489,7 +489,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "PAUSED";
-			case LanguageType.Polish: 		return "PAUZA";
+			case LanguageType.Polski: 		return "PAUZA";
 			default:						return "PAUSED";
 			}
 		}	
@@ -499,7 +499,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "TIME";
-			case LanguageType.Polish: 		return "CZAS";
+			case LanguageType.Polski: 		return "CZAS";
 			default:						return "TIME";
 			}
 		}	
@@ -509,7 +509,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Skip";
-			case LanguageType.Polish: 		return "Pomiń";
+			case LanguageType.Polski: 		return "Pomiń";
 			default:						return "Skip";
 			}
 		}	
@@ -519,7 +519,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LOADING...";
-			case LanguageType.Polish: 		return "WCZYTYWANIE...";
+			case LanguageType.Polski: 		return "WCZYTYWANIE...";
 			default:						return "LOADING...";
 			}
 		}	
@@ -529,7 +529,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LABORATORY";
-			case LanguageType.Polish: 		return "LABORATORIUM";
+			case LanguageType.Polski: 		return "LABORATORIUM";
 			default:						return "LABORATORY";
 			}
 		}	
@@ -539,7 +539,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Yes";
-			case LanguageType.Polish: 		return "Tak";
+			case LanguageType.Polski: 		return "Tak";
 			default:						return "Yes";
 			}
 		}	
@@ -549,7 +549,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "No";
-			case LanguageType.Polish: 		return "Nie";
+			case LanguageType.Polski: 		return "Nie";
 			default:						return "No";
 			}
 		}	
@@ -561,7 +561,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "SCORE";
-			case LanguageType.Polish: 		return "PUNKTY";
+			case LanguageType.Polski: 		return "PUNKTY";
 			default:						return "SCORE";
 			}
 		}	
@@ -571,7 +571,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LEVEL";
-			case LanguageType.Polish: 		return "POZIOM";
+			case LanguageType.Polski: 		return "POZIOM";
 			default:						return "LEVEL";
 			}
 		}	
@@ -581,7 +581,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "SHOTS";
-			case LanguageType.Polish: 		return "STRZAŁY";
+			case LanguageType.Polski: 		return "STRZAŁY";
 			default:						return "SHOTS";
 			}
 		}	
@@ -591,7 +591,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "FORCE FIELDS";
-			case LanguageType.Polish: 		return "POLA SIŁOWE";
+			case LanguageType.Polski: 		return "POLA SIŁOWE";
 			default:						return "FORCE FIELDS";
 			}
 		}	
@@ -604,7 +604,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "S L U P S K ,  P O L A N D";
-			case LanguageType.Polish: 		return "S Ł U P S K ,  P O L S K A";
+			case LanguageType.Polski: 		return "S Ł U P S K ,  P O L S K A";
 			default:						return "S L U P S K ,  P O L A N D";
 			}
 		}	
@@ -614,7 +614,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "H Q  ( G D Y N I A ,  P O L A N D )";
-			case LanguageType.Polish: 		return "B A Z A  ( G D Y N I A ,  P O L S K A )";
+			case LanguageType.Polski: 		return "B A Z A  ( G D Y N I A ,  P O L S K A )";
 			default:						return "H Q  ( G D Y N I A ,  P O L A N D )";
 			}
 		}	
@@ -624,7 +624,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "L O N D O N ,  E N G L A N D";
-			case LanguageType.Polish: 		return "L O N D Y N ,  A N G L I A";
+			case LanguageType.Polski: 		return "L O N D Y N ,  A N G L I A";
 			default:						return "L O N D O N ,  E N G L A N D";
 			}
 		}	
@@ -634,7 +634,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "N I C E ,  F R A N C E";
-			case LanguageType.Polish: 		return "N I C E A ,  F R A N C J A";
+			case LanguageType.Polski: 		return "N I C E A ,  F R A N C J A";
 			default:						return "N I C E ,  F R A N C E";
 			}
 		}	
@@ -644,7 +644,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "B E L O  H O R I Z O N T E ,  B R A Z I L";
-			case LanguageType.Polish: 		return "B E L O  H O R I Z O N T E ,  B R A Z Y L I A";
+			case LanguageType.Polski: 		return "B E L O  H O R I Z O N T E ,  B R A Z Y L I A";
 			default:						return "B E L O  H O R I Z O N T E ,  B R A Z I L";
 			}
 		}	
@@ -654,7 +654,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "A B U  S I M B E L ,  E G Y P T";
-			case LanguageType.Polish: 		return "A B U  S I M B E L ,  E G I P T";
+			case LanguageType.Polski: 		return "A B U  S I M B E L ,  E G I P T";
 			default:						return "A B U  S I M B E L ,  E G Y P T";
 			}
 		}	
@@ -664,7 +664,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "D U N E D I N ,  N E W  Z E A L A N D";
-			case LanguageType.Polish: 		return "D U N E D I N ,  N O W A  Z E L A N D I A";
+			case LanguageType.Polski: 		return "D U N E D I N ,  N O W A  Z E L A N D I A";
 			default:						return "D U N E D I N ,  N E W  Z E A L A N D";
 			}
 		}	
@@ -674,7 +674,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "G R E A T  W A L L ,  C H I N A";
-			case LanguageType.Polish: 		return "W I E L K I  M U R ,  C H I N Y";
+			case LanguageType.Polski: 		return "W I E L K I  M U R ,  C H I N Y";
 			default:						return "G R E A T  W A L L ,  C H I N A";
 			}
 		}	
@@ -684,7 +684,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "V O L G O G R A D ,  R U S S I A";
-			case LanguageType.Polish: 		return "W O Ł G O G R A D ,  R O S J A";
+			case LanguageType.Polski: 		return "W O Ł G O G R A D ,  R O S J A";
 			default:						return "V O L G O G R A D ,  R U S S I A";
 			}
 		}	
@@ -694,7 +694,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "S I D E ,  T U R K E Y";
-			case LanguageType.Polish: 		return "S I D E ,  T U R C J A";
+			case LanguageType.Polski: 		return "S I D E ,  T U R C J A";
 			default:						return "S I D E ,  T U R K E Y";
 			}
 		}	
@@ -704,7 +704,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "P A K O S T A N E ,  C R O A T I A";
-			case LanguageType.Polish: 		return "P A K O S T A N E ,  C H O R W A C J A";
+			case LanguageType.Polski: 		return "P A K O S T A N E ,  C H O R W A C J A";
 			default:						return "P A K O S T A N E ,  C R O A T I A";
 			}
 		}	
@@ -714,7 +714,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "C R A C O W ,  P O L A N D";
-			case LanguageType.Polish: 		return "K R A K Ó W ,  P O L S K A";
+			case LanguageType.Polski: 		return "K R A K Ó W ,  P O L S K A";
 			default:						return "C R A C O W ,  P O L A N D";
 			}
 		}	
@@ -727,7 +727,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Near future... GDO Headquaters...";
-			case LanguageType.Polish: 		return "Niedaleka przyszłość... Kwatera główna GDO...";
+			case LanguageType.Polski: 		return "Niedaleka przyszłość... Kwatera główna GDO...";
 			default:						return "Near future... GDO Headquaters...";
 			}
 		}	
@@ -736,7 +736,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 	public static string EP_1_2 {
 		get{        
 			switch ( Game.Language ) {
-			case LanguageType.Polish: default:
+			case LanguageType.Polski: default:
 				return "WIELKI SZEF: \n\r\n\r" +
 					"Koniec urlopu agencie - mamy inwazję. Na całym globie robi demolkę jakieś plugastwo. Wróg zaatakował znienacka i niewiele o nim wiemy poza tym, że pokryty jest pancerzem odpornym na broń konwencjonalną. Ciężki orzech do zgryzienia.\n\r\n\r"
 					+
@@ -769,7 +769,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 				return "We have a prototype of a high-power plasma weapon for you. " +
 					"It should deal with those creatures. Be careful though, " +
 					"the battery allows only one shot at a time.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Mamy dla ciebie prototyp broni plazmowej bardzo dużej mocy. " +
 				"Powinna sobie poradzić z tymi stworami. Uważaj jednak, bo " +
 				"bateria pozwola ci tylko na jeden strzał jednocześnie.";
@@ -780,7 +780,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 	public static string EP_1_3_2 {
 		get{        
 			switch ( Game.Language ) {
-			default: case LanguageType.Polish: 
+			default: case LanguageType.Polski: 
 				return "Co do samych stworów, to udało nam się zauważyć tylko tyle, że mają bardzo duże właściwości obronne. " +
 					"W przypadku bezpośredniego zagrożenia potrafią podzielić się na mniejsze osobniki. " +
 					"Nie są też przyzwyczajone do siły naszej grawitacji, co daje ci dodatkową korzyść. " +
@@ -801,7 +801,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "Also, try out a belt generating force field in the case of danger. " +
 					"You won't be able to shoot then, but it's gonna save your life.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Wypróbuj też pas generujący pole siłowe w razie niebezpieczeństwa. " +
 					"Nie będziesz mógł wtedy strzelać, ale uratuje ci to życie.";
 			}
@@ -816,7 +816,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "Well done, agent! You have destroyed one of the portals through which the vermin came into our world. " +
 					"I sending the next locations of portals.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Brawo Agencie! Zniszczyłeś jeden z portali, przez które plugastwo dostawało się do naszego świata. \n\rPrzesyłam kilka kolejnych lokalizacji portali.";
 			}
 			
@@ -829,7 +829,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "In order to help you in the combat, we will be dropping an air-drop. " +
 					"Try to reach it, before the enemy takes it over.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Aby wspomóc cię w walce, będziemy zrzucać na miejsce akcji desant. " +
 					"Postaraj się do niego dotrzeć zanim zostanie przejęty przez wroga.";
 			}
@@ -842,7 +842,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Additional battery - allows to shoot while the previous shot is still being taken.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Dodatkowa bateria - pozwala oddać kolejny strzał w trakcie trwania poprzedniego";
 			}
 			
@@ -855,7 +855,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "Spies report that you can encounter on your way some obstacles through which your energetic weapon can go. " +
 					"Don't hesitate to shoot then.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Szpiedzy donoszą, że na swojej drodze możesz spotkać przeszkody, przez które zdoła się przebić twoja broń energetyczna. " +
 				"Nie wahaj się zatem w nie strzelać.";
 			}
@@ -868,7 +868,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Destroyable obstacles";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Rozbijalne przeszkody";
 			}
 			
@@ -882,7 +882,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 				return "Our newest invention: time stopper. " + 
 					"It enables to bend the space-time continuum and allows to gain advantage on the battlefield. " +
 					"Watch out for the drop!";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Nasz najnowszy wynalazek: czasowstrzymywacz. " +
 					"Pozwala zagiąć na chwilę czasoprzestrzeń i daje nie lada przewagę na polu bitwy. " +
 					"Wypatruj desantu!";
@@ -896,7 +896,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Time stopper";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Czasowstrzymywacz";
 			}
 			
@@ -910,7 +910,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 				return "After installation of this part in the weapon you will have the opportunity to set traps for the enemy. " +
 					"You can set as many of them as the batteries that are connected. " +
 					"It gives you major tactical advantage. The shipment is on the way.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Po zamontowaniu tej cześci w swojej broni, będziesz miał możliwość zastawiania pułapek na wroga. " +
 					"Możesz ich stawiać tyle ile masz podłączonych baterii. " +
 					"Daje to mocną przewagę taktyczną. Przesyłka jest w drodze.";
@@ -924,7 +924,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Shooting mode - trap";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Tryb strzału - pułapka";
 			}
 			
@@ -938,7 +938,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 				return "Our biological department has developed a sound signal generator which evokes rage of the creatures. " +
 					"After turning it on, they attack. " +
 					"Use it wisely and always have gun ready.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Nasz dział biologiczny opracował generator sygnału dźwiękowego, wywołującego wściekłość stworów. " +
 					"Po jego włączeniu wszystkie rzucą się do ataku. " +
 					"Używaj tego rozważnie i zawsze miej broń w gotowości.";
@@ -952,7 +952,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Decoy";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Wabik";
 			}
 			
@@ -965,7 +965,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "Our actions have measurable results. " +
 					"The enemy is retreating. They don’t open any new portals. Here are locations of the last few. GET BUSY!";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Nasze działania mają wymierne skutki. " +
 					"Wróg jest w odwrocie. Nie są otwierane już nowe portale. Masz tu lokalizacje kilku pozostałych. DO ROBOTY!";
 			}
@@ -979,7 +979,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default: case LanguageType.English: 
 				return "We have prepared a cool gadget for you. A mass destruction weapon. " +
 					"It’s gonna kick asses of these creatures.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Przygotowaliśmy dla ciebie niezłe cacko. Broń masowego rażenia - nieźle dokopie tym stworom.";
 			}
 			
@@ -991,7 +991,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Plasma bomb";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Bomba plazmowa";
 			}
 			
@@ -1005,7 +1005,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 				return "You must have treaded hard on the aggressor’s toes as he committed acts of sabotage. " +
 					"Somebody messed up with the air-drop parcels and we are not sure what you may receive in the course of the mission. " +
 					"Be prepared for surprises.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Nieźle musiałeś nacisnąć najeźdzcy na odcisk, gdyż przeprowadził sabotaż. " +
 					"Ktoś nam namieszał w paczkach desantowych i nie ma pewności co otrzymasz w trakcie misji. " +
 					"Bądź przygotowany na niespodzianki.";
@@ -1019,7 +1019,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Unmarked drop";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Nieoznakowany desant";
 			}
 			
@@ -1032,7 +1032,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			default: case LanguageType.English: 
 				return "Well done! Only one nest of the enemy has left. But it’s the biggest one at the same time. Be careful. The victory is close.";
-			case LanguageType.Polish: 
+			case LanguageType.Polski: 
 				return "Brawo! zostało już ostatnie siedlisko wroga - jednocześnie największe. " +
 					"Bądź ostrożny. Zwycięstwo jest już blisko.";
 			}
@@ -1046,7 +1046,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "IDEA AND REALIZATION";
-			case LanguageType.Polish: 		return "POMYSŁ I REALIZACJA";
+			case LanguageType.Polski: 		return "POMYSŁ I REALIZACJA";
 			default:						return "IDEA AND REALIZATION";
 			}
 		}	
@@ -1056,7 +1056,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "2D SLIDES";
-			case LanguageType.Polish: 		return "RYSUNKI 2D";
+			case LanguageType.Polski: 		return "RYSUNKI 2D";
 			default:						return "2D SLIDES";
 			}
 		}	
@@ -1066,7 +1066,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "TRANSLATION";
-			case LanguageType.Polish: 		return "TŁUMACZENIE";
+			case LanguageType.Polski: 		return "TŁUMACZENIE";
 			default:						return "TRANSLATION";
 			}
 		}	
@@ -1076,7 +1076,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LEVELS BACKGROUNDS";
-			case LanguageType.Polish: 		return "TŁA POZIOMÓW";
+			case LanguageType.Polski: 		return "TŁA POZIOMÓW";
 			default:						return "LEVELS BACKGROUNDS";
 			}
 		}	
@@ -1086,7 +1086,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "MUSIC";
-			case LanguageType.Polish: 		return "MUZYKA";
+			case LanguageType.Polski: 		return "MUZYKA";
 			default:						return "MUSIC";
 			}
 		}	
@@ -1096,7 +1096,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "SOUND";
-			case LanguageType.Polish: 		return "DZWIĘK";
+			case LanguageType.Polski: 		return "DZWIĘK";
 			default:						return "SOUND";
 			}
 		}	
@@ -1106,7 +1106,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "THANKS";
-			case LanguageType.Polish: 		return "PODZIĘKOWANIA";
+			case LanguageType.Polski: 		return "PODZIĘKOWANIA";
 			default:						return "THANKS";
 			}
 		}	
@@ -1116,7 +1116,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "TESTING";
-			case LanguageType.Polish: 		return "TESTY";
+			case LanguageType.Polski: 		return "TESTY";
 			default:						return "TESTING";
 			}
 		}	
@@ -1127,7 +1127,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "for very much forbearance and support";
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "za bardzo dużo wyrozumiałości i wsparcie";
 			}
 		}	
@@ -1139,7 +1139,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			case LanguageType.English: 		
 			default:						
 				return "a very positive response to the first versions,";
-			case LanguageType.Polish: 		return "za bardzo pozytywny odbiór pierwszych wersji,";
+			case LanguageType.Polski: 		return "za bardzo pozytywny odbiór pierwszych wersji,";
 			}
 		}	
 	}
@@ -1149,7 +1149,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "greatly raising morale";
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "mocno podnoszący morale";
 			}
 		}	
@@ -1160,7 +1160,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "idea for 3D model of enemy";
-			case LanguageType.Polish: 		return "pomysł na model 3D stwora";
+			case LanguageType.Polski: 		return "pomysł na model 3D stwora";
 			}
 		}	
 	}
@@ -1170,7 +1170,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "consultation & advice";
-			case LanguageType.Polish: 		return "konsultacje i porady";
+			case LanguageType.Polski: 		return "konsultacje i porady";
 			}
 		}	
 	}
@@ -1180,7 +1180,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "for introduction to the world";
-			case LanguageType.Polish: 		return "za wprowadzenie do świata";
+			case LanguageType.Polski: 		return "za wprowadzenie do świata";
 			}
 		}	
 	}
@@ -1190,7 +1190,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "of computer entertainment";
-			case LanguageType.Polish: 		return "komputerowej rozrywki";
+			case LanguageType.Polski: 		return "komputerowej rozrywki";
 			}
 		}	
 	}
@@ -1200,7 +1200,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "for assistance in preparing";
-			case LanguageType.Polish: 		return "za pomoc w przygotowaniu";
+			case LanguageType.Polski: 		return "za pomoc w przygotowaniu";
 			}
 		}	
 	}
@@ -1210,7 +1210,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			switch ( Game.Language ) {
 			case LanguageType.English: 		
 			default:						return "a version for MacOS";
-			case LanguageType.Polish: 		return "wersji na MacOS";
+			case LanguageType.Polski: 		return "wersji na MacOS";
 			}
 		}	
 	}
@@ -1240,7 +1240,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 					+ "They meet everyday and in silence reminisce about the killed in action hero "
 					+ "who had the chance to save them from destruction. Will he ever come back?";
 			
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "Ludzkość przegrała. Inwazja objęła całą planetę. "
 					+ "Szczątkowe niedobitki ludności zdołały się skryć w bunkrach i naturalnych zakamarkach planety."
 					+ "\n\r\n\r"
@@ -1283,7 +1283,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 						+ "The time of COUNTERATTACK is coming soon!\n\r\n\r"
 						+ "To be continued...";
 			
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "Atak został odparty.\n\r\n\r" 
 				+ "Zgodnie z wcześniejszymi przypuszczeniami agencji, "
 				+ "złapane żywcem okazy nie wykazały śladów wyższej inteligencji. " 
@@ -1304,7 +1304,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "UNLOCK THE FULL GAME";
-			case LanguageType.Polish: 		return "ODBLOKUJ PEŁNĄ GRĘ";
+			case LanguageType.Polski: 		return "ODBLOKUJ PEŁNĄ GRĘ";
 			default:						return "UNLOCK THE FULL GAME";
 			}
 		}
@@ -1314,7 +1314,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Go to WWW";
-			case LanguageType.Polish: 		return "Idź do WWW";
+			case LanguageType.Polski: 		return "Idź do WWW";
 			default:						return "Go to WWW";
 			}
 		}
@@ -1328,7 +1328,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default:						
 				return "http://game-site.example/project_en.html";
 			
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "http://game-site.example/oprojekcie_pl.html";
 			}
 			
@@ -1340,7 +1340,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Norlaro other games";
-			case LanguageType.Polish: 		return "Inne gry Norlarou";
+			case LanguageType.Polski: 		return "Inne gry Norlarou";
 			default:						return "Norlaro other games";
 			}
 		}
@@ -1354,7 +1354,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 			default:						
 				return "http://gamestudio.example/projects_en.html";
 			
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "http://gamestudio.example/projects.html";
 			}
 			
@@ -1382,7 +1382,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 						+ "in order to abstain subsequent hordes from coming through interdimensional portals.\n\r\n\r"
 						+ "During his mission the agent will cross thousands of kilometers and will visit many places all over the world.";
 			
-			case LanguageType.Polish: 		
+			case LanguageType.Polski: 		
 				return "Historia przedstawiona w  trylogii \"Agent GDO\" dzieje się przed wydarzeniami w \"Path of the Agent\". "
 				+ "Poszczególne części będą stanowiły osobne całości, mimo że każda z nich opowiadać będzie część historii.\n\r\n\r"
 				+ "Każda z gier będzie miała  inny rodzaj rozgrywki. Jesteśmy przekonani że każdy znajdzie tu coś dla siebie.\n\r\n\r"
@@ -1400,7 +1400,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Also: W, A, S, D, fire - E\n\r(or from input config)";
-			case LanguageType.Polish: 		return "Także: W, A, S, D, strzał - E\n\r(lub z konfiguracji sterowania)";
+			case LanguageType.Polski: 		return "Także: W, A, S, D, strzał - E\n\r(lub z konfiguracji sterowania)";
 			default:						return "Also: W, A, S, D, fire - E\n\r(or from input config)";
 			}
 		}	
@@ -1410,7 +1410,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Copy ID to clipboard";
-			case LanguageType.Polish: 		return "Kopiuj ID do schowka";
+			case LanguageType.Polski: 		return "Kopiuj ID do schowka";
 			default:						return "Copy ID to clipboard";
 			}
 		}	
@@ -1420,7 +1420,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Kill all creatures and destroy their nest.\n\r (P - pause game)";
-			case LanguageType.Polish: 		return "Zastrzel wszystkie stwory i zniszcz ich gniazdo.\n\r (P - pauzowanie gry)";
+			case LanguageType.Polski: 		return "Zastrzel wszystkie stwory i zniszcz ich gniazdo.\n\r (P - pauzowanie gry)";
 			default:						return "Kill all creatures and destroy their nest.\n\r (P - pause game)";
 			}
 		}	
@@ -1430,7 +1430,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "LOCAL";
-			case LanguageType.Polish: 		return "LOKALNE";
+			case LanguageType.Polski: 		return "LOKALNE";
 			default:						return "LOCAL";
 			}
 		}	
@@ -1440,7 +1440,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "H I G H  S C O R E";
-			case LanguageType.Polish: 		return "N A J L E P S Z E  W Y N I K I";
+			case LanguageType.Polski: 		return "N A J L E P S Z E  W Y N I K I";
 			default:						return "H I G H  S C O R E";
 			}
 		}	
@@ -1450,7 +1450,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "GLOBAL";
-			case LanguageType.Polish: 		return "GLOBALNIE";
+			case LanguageType.Polski: 		return "GLOBALNIE";
 			default:						return "GLOBAL";
 			}
 		}	
@@ -1460,7 +1460,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "PLAYER";
-			case LanguageType.Polish: 		return "GRACZ";
+			case LanguageType.Polski: 		return "GRACZ";
 			default:						return "PLAYER";
 			}
 		}	
@@ -1470,7 +1470,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "SCORE";
-			case LanguageType.Polish: 		return "WYNIK";
+			case LanguageType.Polski: 		return "WYNIK";
 			default:						return "SCORE";
 			}
 		}	
@@ -1480,7 +1480,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "C A M P A I G N  M O D E";
-			case LanguageType.Polish: 		return "T R Y B  K A M P A N I I";
+			case LanguageType.Polski: 		return "T R Y B  K A M P A N I I";
 			default:						return "C A M P A I G N  M O D E";
 			}
 		}	
@@ -1491,7 +1491,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "A R C A D E  M O D E";
-			case LanguageType.Polish: 		return "T R Y B  A R C A D E";
+			case LanguageType.Polski: 		return "T R Y B  A R C A D E";
 			default:						return "A R C A D E  M O D E";
 			}
 		}	
@@ -1501,7 +1501,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Show global list";
-			case LanguageType.Polish: 		return "Pokaż listę globalną";
+			case LanguageType.Polski: 		return "Pokaż listę globalną";
 			default:						return "Show global list";
 			}
 		}	
@@ -1511,7 +1511,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Show local list";
-			case LanguageType.Polish: 		return "Pokaż listę lokalną";
+			case LanguageType.Polski: 		return "Pokaż listę lokalną";
 			default:						return "Show local list";
 			}
 		}	
@@ -1521,7 +1521,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Full global list";
-			case LanguageType.Polish: 		return "Pełna lista globalna";
+			case LanguageType.Polski: 		return "Pełna lista globalna";
 			default:						return "Full global list";
 			}
 		}	
@@ -1531,7 +1531,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Synchronize";
-			case LanguageType.Polish: 		return "Synchronizuj";
+			case LanguageType.Polski: 		return "Synchronizuj";
 			default:						return "Synchronize";
 			}
 		}	
@@ -1541,7 +1541,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Failed to retrieve data.";
-			case LanguageType.Polish: 		return "Nie udało się nawiązać połączenia.";
+			case LanguageType.Polski: 		return "Nie udało się nawiązać połączenia.";
 			default:						return "Failed to retrieve data.";
 			}
 		}	
@@ -1551,7 +1551,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Failed to send data.";
-			case LanguageType.Polish: 		return "Nie udało się nawiązać połączenia.";
+			case LanguageType.Polski: 		return "Nie udało się nawiązać połączenia.";
 			default:						return "Failed to send data.";
 			}
 		}	
@@ -1561,7 +1561,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Only for unlocked game.";
-			case LanguageType.Polish: 		return "Opcja dostępna tylko dla pełnej wersji.";
+			case LanguageType.Polski: 		return "Opcja dostępna tylko dla pełnej wersji.";
 			default:						return "Only for unlocked game.";
 			}
 		}	
@@ -1571,7 +1571,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Next synchronization will be possible for ";
-			case LanguageType.Polish: 		return "Następna sychronizacja będzie możliwa za ";
+			case LanguageType.Polski: 		return "Następna sychronizacja będzie możliwa za ";
 			default:						return "Next synchronization will be possible for ";
 			}
 		}	
@@ -1581,7 +1581,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Done.";
-			case LanguageType.Polish: 		return "Zrobione.";
+			case LanguageType.Polski: 		return "Zrobione.";
 			default:						return "Done.";
 			}
 		}	
@@ -1591,7 +1591,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Data file is corrupted.\n\rRun game again and will we fixed.";
-			case LanguageType.Polish: 		return "Plik z danymi jest uszkodzony.\n\rUruchom grę ponownie, to zostanie naprawiony.";
+			case LanguageType.Polski: 		return "Plik z danymi jest uszkodzony.\n\rUruchom grę ponownie, to zostanie naprawiony.";
 			default:						return "Data file is corrupted.\n\rRun game again and will we fixed.";
 			}
 		}	
@@ -1601,7 +1601,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Game is not properly unlocked.\n\rPlease contact us.";
-			case LanguageType.Polish: 		return "Gra nie została poprawnia odblokowana.\n\rProsimy o kontakt.";
+			case LanguageType.Polski: 		return "Gra nie została poprawnia odblokowana.\n\rProsimy o kontakt.";
 			default:						return "Game is not properly unlocked.\n\rPlease contact us.";
 			}
 		}	
@@ -1611,7 +1611,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Game is not properly unlocked. Please contact us.";
-			case LanguageType.Polish: 		return "Gra nie została poprawnia odblokowana. Prosimy o kontakt.";
+			case LanguageType.Polski: 		return "Gra nie została poprawnia odblokowana. Prosimy o kontakt.";
 			default:						return "Game is not properly unlocked. Please contact us.";
 			}
 		}	
@@ -1622,7 +1622,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "N E W  H I G H S C O R E !";
-			case LanguageType.Polish: 		return "W P I S  N A  L I S T Ę  W Y N I K Ó W !";
+			case LanguageType.Polski: 		return "W P I S  N A  L I S T Ę  W Y N I K Ó W !";
 			default:						return "N E W  H I G H S C O R E !";
 			}
 		}	
@@ -1632,7 +1632,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Submit";
-			case LanguageType.Polish: 		return "Zapisz";
+			case LanguageType.Polski: 		return "Zapisz";
 			default:						return "Submit";
 			}
 		}	
@@ -1642,7 +1642,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "  &  Submit";
-			case LanguageType.Polish: 		return "  &  Zapisz";
+			case LanguageType.Polski: 		return "  &  Zapisz";
 			default:						return "  &  Submit";
 			}
 		}	
@@ -1652,7 +1652,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Paste generated post to stream by Ctrl + V shortkey";
-			case LanguageType.Polish: 		return "Wklej wygenerowany opis do strumienia za pomocą skrótu Ctrl + V";
+			case LanguageType.Polski: 		return "Wklej wygenerowany opis do strumienia za pomocą skrótu Ctrl + V";
 			default:						return "Paste generated post to stream by Ctrl + V shortkey";
 			}
 		}	
@@ -1662,7 +1662,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Fill the nickname field!";
-			case LanguageType.Polish: 		return "Wypełnij imię!";
+			case LanguageType.Polski: 		return "Wypełnij imię!";
 			default:						return "Fill the nickname field!";
 			}
 		}	
@@ -1672,7 +1672,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "I N S E R T  C O I N";
-			case LanguageType.Polish: 		return "W R Z U Ć  M O N E T Ę";
+			case LanguageType.Polski: 		return "W R Z U Ć  M O N E T Ę";
 			default:						return "I N S E R T  C O I N";
 			}
 		}	
@@ -1682,7 +1682,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Insert coin and continue the game?";
-			case LanguageType.Polish: 		return "Czy wrzucić monetę i kontynuować grę od tego momentu?";
+			case LanguageType.Polski: 		return "Czy wrzucić monetę i kontynuować grę od tego momentu?";
 			default:						return "Insert coin and continue the game?";
 			}
 		}	
@@ -1692,7 +1692,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "You have no coin!";
-			case LanguageType.Polish: 		return "Nie masz monety!";
+			case LanguageType.Polski: 		return "Nie masz monety!";
 			default:						return "You have no coin!";
 			}
 		}	
@@ -1702,7 +1702,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Buy coins";
-			case LanguageType.Polish: 		return "Kup monety";
+			case LanguageType.Polski: 		return "Kup monety";
 			default:						return "Buy coins";
 			}
 		}	
@@ -1712,7 +1712,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "COINS: ";
-			case LanguageType.Polish: 		return "MONET: ";
+			case LanguageType.Polski: 		return "MONET: ";
 			default:						return "COINS: ";
 			}
 		}	
@@ -1722,7 +1722,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "EXTRA SHOT !";
-			case LanguageType.Polish: 		return "DODATKOWY STRZAŁ !";
+			case LanguageType.Polski: 		return "DODATKOWY STRZAŁ !";
 			default:						return "EXTRA SHOT !";
 			}
 		}	
@@ -1732,7 +1732,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "HARPOON MODE !";
-			case LanguageType.Polish: 		return "TRYB HARPUNU !";
+			case LanguageType.Polski: 		return "TRYB HARPUNU !";
 			default:						return "HARPOON MODE !";
 			}
 		}	
@@ -1742,7 +1742,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "TIME STOP !";
-			case LanguageType.Polish: 		return "ZATRZYMANIE CZASU !";
+			case LanguageType.Polski: 		return "ZATRZYMANIE CZASU !";
 			default:						return "TIME STOP !";
 			}
 		}	
@@ -1752,7 +1752,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "DECOY !";
-			case LanguageType.Polish: 		return "WABIK !";
+			case LanguageType.Polski: 		return "WABIK !";
 			default:						return "DECOY !";
 			}
 		}	
@@ -1762,7 +1762,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "PLASMA BOMB !";
-			case LanguageType.Polish: 		return "BOMBA PLAZMOWA !";
+			case LanguageType.Polski: 		return "BOMBA PLAZMOWA !";
 			default:						return "PLASMA BOMB !";
 			}
 		}	
@@ -1772,7 +1772,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "EXTRA FIELD !";
-			case LanguageType.Polish: 		return "DODATKOWA OSŁONA !";
+			case LanguageType.Polski: 		return "DODATKOWA OSŁONA !";
 			default:						return "EXTRA FIELD !";
 			}
 		}	
@@ -1789,7 +1789,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 	public static string MEDALS_HEADER_ONE_STAR {
 		get{
 			switch ( Game.Language ) {
-			case LanguageType.Polish: return "Z D O B Y Ł E Ś  G W I A Z D Ę  G D O!";
+			case LanguageType.Polski: return "Z D O B Y Ł E Ś  G W I A Z D Ę  G D O!";
 				default:					return "Y O U  E A R N E D  A  G D O  S T A R !";
 			case LanguageType.English: return "Y O U  E A R N E D  A  G D O  S T A R !";
 			}
@@ -1799,7 +1799,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 	public static string MEDALS_HEADER_TWO_STARS {
 		get{
 			switch ( Game.Language ) {
-			case LanguageType.Polish: return "Z D O B Y Ł E Ś  G W I A Z D Y  G D O !";
+			case LanguageType.Polski: return "Z D O B Y Ł E Ś  G W I A Z D Y  G D O !";
 			default:					return "Y O U  E A R N E D  A  G D O  S T A R S !";
 			case LanguageType.English: return "Y O U  E A R N E D  A  G D O  S T A R S !";
 			}
@@ -1810,7 +1810,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "C O N G R A T U L A T I O N S !";
-			case LanguageType.Polish: 		return "G R A T U L A C J E !";
+			case LanguageType.Polski: 		return "G R A T U L A C J E !";
 			default:						return "C O N G R A T U L A T I O N S !";
 			}
 		}	
@@ -1820,7 +1820,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "CONGRATULATIONS! YOU EARNED A GDO MEDAL!";
-			case LanguageType.Polish: 		return "GRATULACJE! ZDOBYŁEŚ MEDAL GDO!";
+			case LanguageType.Polski: 		return "GRATULACJE! ZDOBYŁEŚ MEDAL GDO!";
 			default:						return "CONGRATULATIONS! YOU EARNED A GDO MEDAL!";
 			}
 		}
@@ -1830,7 +1830,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Agent name:";
-			case LanguageType.Polish: 		return "Imię agenta:";
+			case LanguageType.Polski: 		return "Imię agenta:";
 			default:						return "Agent name:";
 			}
 		}	
@@ -1840,7 +1840,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Publish";
-			case LanguageType.Polish: 		return "Publikuj";
+			case LanguageType.Polski: 		return "Publikuj";
 			default:						return "Publish";
 			}
 		}	
@@ -1850,7 +1850,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Show the best agents";
-			case LanguageType.Polish: 		return "Pokaż najlepszych agentów";
+			case LanguageType.Polski: 		return "Pokaż najlepszych agentów";
 			default:						return "Show the best agents";
 			}
 		}	
@@ -1860,7 +1860,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Fill the agent name!";
-			case LanguageType.Polish: 		return "Wypełnij imię agenta!";
+			case LanguageType.Polski: 		return "Wypełnij imię agenta!";
 			default:						return "Fill the agent name!";
 			}
 		}	
@@ -1870,7 +1870,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "You must have at least 5 stars!";
-			case LanguageType.Polish: 		return "Musisz mieć minimum 5 gwiazdek!";
+			case LanguageType.Polski: 		return "Musisz mieć minimum 5 gwiazdek!";
 			default:						return "You must have at least 5 stars!";
 			}
 		}	
@@ -1880,7 +1880,7 @@ public class LanguageJALTANIX : MonoBehaviour {
 		get{        
 			switch ( Game.Language ) {
 			case LanguageType.English: 		return "Results have been published!";
-			case LanguageType.Polish: 		return "Wyniki zostały opublikowane!";
+			case LanguageType.Polski: 		return "Wyniki zostały opublikowane!";
 			default:						return "Results have been published!";
 			}
 		}	

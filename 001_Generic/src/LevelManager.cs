@@ -41,7 +41,7 @@ public class LevelManager : MonoBehaviour {
 				changedCFGFile=true;
 			}
 			if(changedCFGFile){
-				CfgManager.SaveConfig(MainMenu_Script.FILE_CFG);
+				CfgManager.SaveConfig(MainMenu_Script.get_FILE_CFG());
 			}
 			switch(Game.CURR_EPISODE){
 			case 1:
@@ -1994,11 +1994,11 @@ public class LevelManager : MonoBehaviour {
 		int enSize = ArcadeManager.getRandomEnemySize(sizeMin, sizeMax);
 		GameObject enRnd = getRandomEnemy(enSize, pos);
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(enRnd.collider, CollisionIgnoreManager.EnemyMask, CollisionIgnoreManager.EnemyMask);
-		if(prevRndEnDir==FacingDir.right){
+		if(prevRndEnDir==FacingDir.Right){
 			((EnemyScript)enRnd.GetComponent("EnemyScript")).speed_x=-1f;
-			prevRndEnDir=FacingDir.left;
+			prevRndEnDir=FacingDir.Left;
 		}else{
-			prevRndEnDir=FacingDir.right;
+			prevRndEnDir=FacingDir.Right;
 		}
 		enRnd.rigidbody.AddForce(Vector3.up*200f);
 		((EnemyScript)enRnd.GetComponent("EnemyScript")).debugOn=false;

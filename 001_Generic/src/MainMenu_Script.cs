@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using UnityEngine;
+using JALTANIX_AGDOI_LIB;
 
 public class MainMenu_Script : MonoBehaviour
 {
@@ -683,7 +684,7 @@ public class MainMenu_Script : MonoBehaviour
 
 
             Texture tex = PayPal_EN;
-            if (Game.Language == LanguageType.pl)
+            if (Game.Language == LanguageType.Polski)
             {
                 tex = PayPal_PL;
             }
@@ -1114,7 +1115,7 @@ public class MainMenu_Script : MonoBehaviour
             }
             if (GUI.Button(new Rect(width * 0.73f, height * 0.875f, Xmargin * 4.3f, height * 0.07f), LanguageJALTANIX.SHOW_GLOBAL_LIST))
             {
-                if (Game.Language == LanguageType.pl)
+                if (Game.Language == LanguageType.Polski)
                 {
                     Application.OpenURL("http://gamesite.example/games_inv_medals_pl.php");
                 }
@@ -1431,7 +1432,7 @@ public class MainMenu_Script : MonoBehaviour
     {
         if (isDialogBox) return;
         Game.StartGame();
-        Game.GAME_MODE = GameMode.CAMPAIGN;
+        Game.GAME_MODE = GameMode.Camp;
         if (selected >= Game.ACTIVE_EPISODES)
         {
             selected = Game.ACTIVE_EPISODES;
@@ -1465,7 +1466,7 @@ public class MainMenu_Script : MonoBehaviour
     void handleArcade()
     {
         Game.StartGame();
-        Game.GAME_MODE = GameMode.ARCADE;
+        Game.GAME_MODE = GameMode.Arcade;
         ArcadeManager.Begin_Arcade();
     }
 
@@ -1475,20 +1476,20 @@ public class MainMenu_Script : MonoBehaviour
         switch (mode)
         {
             case 1:
-                Game.Language = LanguageType.en;
+                Game.Language = LanguageType.English;
                 break;
             case 2:
-                Game.Language = LanguageType.pl;
+                Game.Language = LanguageType.Polski;
                 break;
             case 0:
                 switch (Game.Language)
                 {
-                    case LanguageType.en:
-                        Game.Language = LanguageType.pl;
+                    case LanguageType.English:
+                        Game.Language = LanguageType.Polski;
                         break;
 
-                    case LanguageType.pl:
-                        Game.Language = LanguageType.en;
+                    case LanguageType.Polski:
+                        Game.Language = LanguageType.English;
                         break;
                 }
                 break;

@@ -31,11 +31,11 @@ public class PlayerAnims : MonoBehaviour {
 	
 	
 	void Update () {
-	if (Game.GAME_STATE == GameState.PAUSED && Game.PAUSED_BY_USER)
+	if (Game.GAME_STATE == GameState.Continue && Game.PAUSED_BY_USER)
 		{
 			animation.Stop();
 		}
-	else if (Game.GAME_STATE == GameState.MENU)
+	else if (Game.GAME_STATE == GameState.Menu_Main)
 		{		
 			// In the menu the agent is pinned to z = 0, and the long idle clip plays with wrap
 			// mode Once.

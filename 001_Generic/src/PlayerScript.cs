@@ -88,25 +88,25 @@ public class PlayerScript : MonoBehaviour {
 	        if (Game.isLeft && !Game.blockedLeft)
 	        {
 	            moveDirX = speed_x_def * -1;
-	            Game.facingDir = FacingDir.LEFT;
+	            Game.facingDir = FacingDir.Left;
 	
 	        }
 	        else if (Game.isRight && !Game.blockedRight)
 	        {
 	            moveDirX = speed_x_def;
-	            Game.facingDir = FacingDir.RIGHT;
+	            Game.facingDir = FacingDir.Right;
 	        }
 			
 			else if (Game.isUp && !Game.blockedUp && Game.onLadder)
 	        {
 	            moveDirY = speed_y_def;
-	            Game.facingDir = FacingDir.UP;
+	            Game.facingDir = FacingDir.Up;
 	        }
 			
 			else if (Game.isDown && !Game.blockedDown && Game.onLadder)
 	        {
 	            moveDirY = speed_y_def * -1;
-	            Game.facingDir = FacingDir.DOWN;
+	            Game.facingDir = FacingDir.Down;
 	        }
 			else if (Game.isUp && !Game.blockedUp )
 			
@@ -115,7 +115,7 @@ public class PlayerScript : MonoBehaviour {
 				// Pressing up off a ladder, when nothing is overhead, lifts the agent at 1.5 units
 				// per second instead of the ladder speed.
 				moveDirY = 1.5f;
-	            Game.facingDir = FacingDir.UP;
+	            Game.facingDir = FacingDir.Up;
 			}
 	             
         UpdateMovement();
@@ -137,7 +137,7 @@ void UpdateMovement()
         else if (!Game.isDead)
         {
 				float beforeSkocznia_coeff = 0.6f;
-				if (Game.facingDir == FacingDir.LEFT) beforeSkocznia_coeff *=-1;
+				if (Game.facingDir == FacingDir.Left) beforeSkocznia_coeff *=-1;
 				
             transform.position = new Vector3(transform.position.x + beforeSkocznia_coeff * Time.deltaTime, transform.position.y - 7f * Time.deltaTime, transform.position.z);
         }

@@ -75,7 +75,7 @@ public class PortalTimer : MonoBehaviour
     void OnGUI()
 	{
 		
-		if ( !on && Game.GAME_STATE == GameState.GAME) on = true;
+		if ( !on && Game.GAME_STATE == GameState.Game) on = true;
 		if (on)
 		{
 		

@@ -1,5 +1,0 @@
-using UnityEngine;
-
-public enum GameMode {
-    Campaign, Arcade
-}
