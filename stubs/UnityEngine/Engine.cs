@@ -25,7 +25,7 @@ namespace UnityEngine
 		/// <summary>Frames played since the program started.</summary>
 		public static int FrameCount { get; private set; }
 		/// <summary>Set by Application.Quit.</summary>
-		public static bool QuitRequested { get; internal set; }
+		public static bool QuitRequested { get; set; }
 		/// <summary>Everything the engine reports (scene changes, URLs, clipboard, quit) goes here.</summary>
 		public static Action<string> Output = s => Console.WriteLine(s);
 
@@ -54,8 +54,12 @@ namespace UnityEngine
 
 		internal static void RequestLoad(string name) { sceneToLoad = name; }
 
+		// Typ komponentu po nazwie: najpierw silnik, potem skrypty gry (Assembly-CSharp)
 		internal static Type FindType(string name)
 		{
+			Type u = typeof(Engine).Assembly.GetType("UnityEngine." + name, false);
+			if (u != null) return u;
+			try { Assembly.Load("Assembly-CSharp"); } catch (System.IO.IOException) { }
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
 				Type t = a.GetType(name, false);
@@ -165,7 +169,11 @@ namespace UnityEngine
 			MethodInfo m = FindMethod(mb.GetType(), method, args.Length);
 			if (m == null) return;
 			try { m.Invoke(mb, args); }
-			catch (TargetInvocationException e) { throw new Exception(mb.GetType().Name + "." + method + ": " + e.InnerException.Message, e.InnerException); }
+			catch (TargetInvocationException e)
+			{
+				// jak w Unity: wyjatek skryptu jest zglaszany, a klatka toczy sie dalej
+				Output("EXCEPTION in " + mb.GetType().Name + "." + method + ": " + e.InnerException);
+			}
 		}
 
 		static Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();

@@ -1,0 +1,17 @@
+using System.IO;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void LogoGoesToMainMenuWhichWritesAndReadsTheConfig()
+	{
+		string folder = HostSession.NewFolder();
+		string first = HostSession.Run("wait 3.5\nprint", folder);
+		HostSession.InOrder(first, "SCENE: Norlaro", "SCENE: MainMenu", "START GAME", "ver. 1.0.4 Windows");
+		Assert.True(File.Exists(Path.Combine(folder, "GDO_CFG")));
+
+		string second = HostSession.Run("press Space\nrun 2\nprint", folder);
+		HostSession.InOrder(second, "SCENE: MainMenu", "START GAME");
+	}
+}
