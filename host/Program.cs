@@ -115,6 +115,7 @@ public static class Program
 		foreach (GuiItem i in GUI.LastDrawn)
 		{
 			if (string.IsNullOrEmpty(i.Text) && i.Texture == null && i.Kind != "field") continue;
+			if (i.Rect.x + i.Rect.width < 0 || i.Rect.y + i.Rect.height < 0 || i.Rect.x >= Screen.width || i.Rect.y >= Screen.height) continue;
 			string what = i.Texture != null ? "<" + i.Texture + ">" : "";
 			if (!string.IsNullOrEmpty(i.Text) || i.Kind == "field")
 				what += (what.Length > 0 ? " " : "") + "\"" + Flat(i.Text) + "\"";

@@ -53,3 +53,26 @@ public static class HostSession
 		Xunit.Assert.DoesNotContain("EXCEPTION", output);
 	}
 }
+
+/// <summary>Settings files as the game keeps them, written before a run.</summary>
+public static class SavedFiles
+{
+	public static FILE_CFG Config()
+	{
+		return new FILE_CFG
+		{
+			language = LanguageType.Polski, ACTIVE_EPISODES = 1, SOUND_ON = true,
+			HIGHSCORE_CAMP = new System.Collections.Generic.List<HighscoreEl>(),
+			HIGHSCORE_ARCADE = new System.Collections.Generic.List<HighscoreEl>(),
+			HIGHSCORE_CAMP_GL = new System.Collections.Generic.List<HighscoreEl>(),
+			HIGHSCORE_ARCADE_GL = new System.Collections.Generic.List<HighscoreEl>(),
+			AGENT_NAME = "",
+		};
+	}
+
+	public static void Write(string folder, string file, FILE_CFG cfg)
+	{
+		using (var f = File.Create(Path.Combine(folder, file)))
+			new System.Xml.Serialization.XmlSerializer(typeof(FILE_CFG)).Serialize(f, cfg);
+	}
+}

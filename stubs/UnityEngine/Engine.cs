@@ -172,7 +172,9 @@ namespace UnityEngine
 			catch (TargetInvocationException e)
 			{
 				// jak w Unity: wyjatek skryptu jest zglaszany, a klatka toczy sie dalej
-				Output("EXCEPTION in " + mb.GetType().Name + "." + method + ": " + e.InnerException);
+				Exception x = e.InnerException;
+				string at = (x.StackTrace ?? "").Split('\n')[0].Trim();
+				Output("EXCEPTION in " + mb.GetType().Name + "." + method + ": " + x.GetType().Name + ": " + x.Message + " " + at);
 			}
 		}
 
