@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Dziura w podlodze: wrogowie o rozmiarze do enemy_blok odbijaja sie nad nia, wieksi wpadaja
+/// (0 - nikogo nie blokuje). Czyta EnemyScript.
+/// </summary>
+public class DziuraHelper : MonoBehaviour {
+	
+	public int enemy_blok;
+	
+}

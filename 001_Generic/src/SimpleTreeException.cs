@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Blad operacji na drzewie (SimpleTreeNode).
+/// </summary>
+public class SimpleTreeException : Exception
+{
+    public SimpleTreeException(string message) : base(message)
+    {
+    }
+}
