@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using JALTANIX_AGDOI_COMMON;
 using JALTANIX_AGDOI_LIB;
 
@@ -94,7 +95,7 @@ public class WebService : MonoBehaviour {
         string text = WSHelper.callServiceToken_encode(token);
 
         SimpleTree<DictionaryEntry> list = new SimpleTree<DictionaryEntry>(new DictionaryEntry(string.Empty, null));
-        list.Children.Add(new DictionaryEntry("arg0", text));
+        list.Add(new DictionaryEntry("arg0", text));
         try
         {
             results = soap.RequestSync(list, 10f);
@@ -177,7 +178,7 @@ public class WebService : MonoBehaviour {
         string text = WSHelper.callServiceGetCoins_encode();
 
         SimpleTree<DictionaryEntry> list = new SimpleTree<DictionaryEntry>(new DictionaryEntry(string.Empty, null));
-        list.Children.Add(new DictionaryEntry("arg0", text));
+        list.Add(new DictionaryEntry("arg0", text));
 
         try
         {
@@ -280,7 +281,7 @@ public class WebService : MonoBehaviour {
         string text = WSHelper.callServiceMedals_encode(AppConfig.usedToken, Game.MEDAL_SHOTS, Game.MEDAL_LIVES, Game.MEDAL_ARCADE, Game.AGENT_NAME);
 
         SimpleTree<DictionaryEntry> list = new SimpleTree<DictionaryEntry>(new DictionaryEntry(string.Empty, null));
-        list.Children.Add(new DictionaryEntry("arg0", text));
+        list.Add(new DictionaryEntry("arg0", text));
 
         try
         {
