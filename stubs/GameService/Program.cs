@@ -29,8 +29,9 @@ namespace GameService
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 18765;
             WebApplication app = Create(port);
+            app.Start();
             Console.WriteLine("GameService stand-in on 127.0.0.1:" + port);
-            app.Run();
+            app.WaitForShutdown();
         }
 
         // 127.0.0.1 only; port 0 takes a free one (see app.Urls once started)
