@@ -1,3 +1,0 @@
-// TEMPORARY placeholder so the build compiles before the real class lands: delete this file when
-// the real class is written (it must not stay in the game).
-namespace JALTANIX_AGDOI_COMMON { class Placeholder {} }
