@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
@@ -129,7 +130,7 @@ public class WebServiceTests
     }
 
     [Fact]
-    public void MalformedTokenReply()
+    public async Task MalformedTokenReply()
     {
         WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
         builder.Logging.ClearProviders();
@@ -139,7 +140,7 @@ public class WebServiceTests
             "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
             "<ns2:unlockGameByTokenResponse xmlns:ns2=\"http://service.game-studio.example/\">" +
             "<return>NOT A REPLY</return></ns2:unlockGameByTokenResponse></soap:Body></soap:Envelope>", "text/xml"));
-        other.StartAsync().GetAwaiter().GetResult();
+        await other.StartAsync();
         try
         {
             HttpClient.DefaultProxy = new WebProxy(other.Urls.First());
@@ -147,7 +148,7 @@ public class WebServiceTests
         }
         finally
         {
-            other.StopAsync().GetAwaiter().GetResult();
+            await other.StopAsync();
         }
     }
 }
