@@ -83,12 +83,16 @@ public static class Program
 		return '\0';
 	}
 
-	/// <summary>The button drawn last with this caption (or picture name); an exact match first.</summary>
+	/// <summary>The button on the screen with this caption (or picture name), an exact match first;
+	/// "CAPTION #2" takes the second of several.</summary>
 	static GuiItem Find(string kind, string caption)
 	{
+		int n = 1, hash = caption.LastIndexOf(" #");
+		if (hash > 0 && int.TryParse(caption.Substring(hash + 2), out n)) caption = caption.Substring(0, hash);
 		var items = GUI.LastDrawn.Where(i => i.Kind == kind).ToList();
-		GuiItem item = items.LastOrDefault(i => Same(i.Text, caption) || Same(i.Texture, caption))
-			?? items.LastOrDefault(i => i.Text != null && i.Text.IndexOf(caption, StringComparison.OrdinalIgnoreCase) >= 0);
+		var exact = items.Where(i => Same(i.Text, caption) || Same(i.Texture, caption)).ToList();
+		GuiItem item = (exact.Count > 0 ? exact : items.Where(i => i.Text != null && i.Text.IndexOf(caption, StringComparison.OrdinalIgnoreCase) >= 0).ToList())
+			.Skip(n - 1).FirstOrDefault();
 		if (item == null) throw new ArgumentException("no " + kind + " \"" + caption + "\" on the screen");
 		return item;
 	}
@@ -123,12 +127,31 @@ public static class Program
 		}
 		foreach (GameObject g in Engine.SceneObjects)
 		{
+			string thing = Thing(g);
+			if (thing != null) sb.AppendLine("  " + thing + " at " + g.transform.position);
+		}
+		foreach (GameObject g in Engine.SceneObjects)
+		{
 			GUIText gt = g.guiText;
 			if (gt != null && gt.enabled && gt.text != "") sb.AppendLine("  text " + g.name + ": " + Flat(gt.text));
 			TextMesh tm = (TextMesh)g.GetComponent(typeof(TextMesh));
 			if (tm != null && tm.text != "") sb.AppendLine("  text " + g.name + ": " + Flat(tm.text));
 		}
 		return sb.ToString();
+	}
+
+	/// <summary>The things of the play scenes that the print shows with their place.</summary>
+	static string Thing(GameObject g)
+	{
+		if (g.name == "Agent") return "agent";
+		EnemyScript e = (EnemyScript)g.GetComponent(typeof(EnemyScript));
+		if (e != null) return "enemy size " + e.size;
+		PortalGenerator p = (PortalGenerator)g.GetComponent(typeof(PortalGenerator));
+		if (p != null) return "generator HP " + p.HP;
+		if (g.GetComponent("ShotScript2") != null) return "shot";
+		if (g.GetComponent("SkrzyniaScript") != null) return "crate " + ((SkrzyniaScript)g.GetComponent("SkrzyniaScript")).Type;
+		if (g.GetComponent(typeof(FieldScript)) != null) return "force field";
+		return null;
 	}
 
 	static string Flat(string s) { return s.Replace("\r", "").Replace("\n", " / "); }

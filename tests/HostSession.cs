@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Extensions.Hosting;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -9,6 +10,14 @@ using System.Text;
 /// </summary>
 public static class HostSession
 {
+	// stand-in uslugi sieciowej gry na 127.0.0.1, wspolny dla wszystkich uruchomien
+	static readonly Lazy<string> service = new Lazy<string>(() =>
+	{
+		var app = GameService.Program.Create(0);
+		app.Start();
+		return System.Linq.Enumerable.First(app.Urls);
+	});
+
 	public static string Run(string commands, string folder = null, string scene = null)
 	{
 		folder = folder ?? NewFolder();
@@ -20,6 +29,8 @@ public static class HostSession
 			RedirectStandardError = true,
 			StandardOutputEncoding = Encoding.UTF8,
 		};
+		psi.Environment["http_proxy"] = service.Value;
+		psi.Environment["no_proxy"] = "";
 		psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Host.dll"));
 		if (scene != null) psi.ArgumentList.Add(scene);
 		using (Process p = Process.Start(psi))
