@@ -37,7 +37,7 @@ public static class Program
 		return 0;
 	}
 
-	static void Command(string line)
+	public static void Command(string line)
 	{
 		int sp = line.IndexOf(' ');
 		string verb = (sp < 0 ? line : line.Substring(0, sp)).ToLowerInvariant();

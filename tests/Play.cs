@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Tests that drive the start in this process: the host's scenes and typed commands, with the game's
+/// statics and the working folder shared, so they run one after another in a temporary folder.
+/// </summary>
+[CollectionDefinition("game")]
+public class GameCollection : ICollectionFixture<Play> { }
+
+public class Play : IDisposable
+{
+	static bool registered;
+	public static List<string> Said = new List<string>();
+
+	public Play()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "game-play-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		Directory.SetCurrentDirectory(dir);
+		if (!registered)
+		{
+			Scenes.Register();
+			Engine.Output = s => { lock (Said) Said.Add(s); };
+			registered = true;
+		}
+		UnityEngine.Screen.width = 1280;
+		UnityEngine.Screen.height = 720;
+		AppConfig.platformInfo = new PlatformWindows();
+		CfgManager.InitScale(1280, 720);
+	}
+
+	public void Dispose() { }
+
+	/// <summary>Loads a scene as the game would, with time running and no key held.</summary>
+	public static void Scene(string name)
+	{
+		Input.ReleaseAll();
+		Time.timeScale = 1f;
+		Said.Clear();
+		Engine.LoadScene(name);
+		Program.Run(1);
+	}
+
+	/// <summary>A campaign level as MainMenu and LevelManager start it.</summary>
+	public static void Campaign(int episode, int level)
+	{
+		Game.StartGame();
+		Game.GAME_MODE = GameMode.Camp;
+		Game.CURR_EPISODE = episode;
+		LevelManager.CURR_LEVEL = level;
+		Scene("Campaign");
+	}
+
+	/// <summary>Typed commands of the start, one a line.</summary>
+	public static string Do(string commands)
+	{
+		foreach (string line in commands.Split('\n'))
+			if (line.Trim().Length > 0) Program.Command(line.Trim());
+		return Program.ScreenText();
+	}
+
+	public static string Output { get { lock (Said) return string.Join("\n", Said); } }
+}
