@@ -26,7 +26,7 @@ public static class Scenes
 		Engine.RegisterScene("ending_tbc", () => Menu("ending_tbc"));
 		Engine.RegisterScene("map_campaign", MapCampaignScene);
 		Engine.RegisterScene("map_arcade", MapArcadeScene);
-		Engine.RegisterScene("Campaign", () => Level("PortalTimer"));
+		Engine.RegisterScene("Campaign", () => Level());
 		Engine.RegisterScene("Level_arcade", () => Level("ArcadeTimer"));
 	}
 
@@ -106,8 +106,9 @@ public static class Scenes
 		return g;
 	}
 
-	/// <summary>Campaign and arcade: the play scene, with PortalTimer or ArcadeTimer on SCRIPTS.</summary>
-	static void Level(string timer)
+	/// <summary>Campaign and arcade: the play scene, with ArcadeTimer on SCRIPTS in arcade. PortalTimer
+	/// sits on the nest's portal (PortalEffectBig), so it sends enemies while the portal is open.</summary>
+	static void Level(params string[] timer)
 	{
 		Obj("MUSIC", "AudioSource");
 		foreach (string hud in new[] { "Score", "Lives", "Level", "Shots" })
@@ -131,7 +132,8 @@ public static class Scenes
 		agentBox.center = new Vector3(0, 1.1f, 0);
 		agentBox.size = new Vector3(0.8f, 2.2f, 2);
 
-		GameObject scripts = Obj("SCRIPTS", "AudioSource", "LevelFactory", "StartTimer", "ZegarTimer", "LanguageJALTANIX", timer);
+		GameObject scripts = Obj("SCRIPTS", "AudioSource", "LevelFactory", "StartTimer", "ZegarTimer", "LanguageJALTANIX");
+		foreach (string t in timer) Fill(scripts.AddComponent(t));
 		Game game = (Game)scripts.AddComponent("Game");
 		Fill(game);
 		game.LevelShelfs = new GameObject("LevelShelfs");
@@ -168,7 +170,7 @@ public static class Scenes
 		generator.transform.localScale = new Vector3(1.2f, 1.2f, 2);
 		game.PortalSourcePrefab = generator.transform;
 		game.PortalTargetEnd = Prefab("PortalTarget").transform;
-		game.PortalEffectBig = Prefab("PortalEffectBig").transform;
+		game.PortalEffectBig = Prefab("PortalEffectBig", typeof(PortalTimer)).transform;
 
 		GameObject crate = Prefab("Skrzynia", Type("SkrzyniaScript"), typeof(BoxCollider), typeof(MeshRenderer));
 		crate.tag = "Skrzynia";
