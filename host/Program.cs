@@ -99,16 +99,24 @@ public static class Program
 
 	static bool Same(string a, string b) { return a != null && string.Equals(a.Trim(), b, StringComparison.OrdinalIgnoreCase); }
 
-	/// <summary>Plays frames at the real pace: the scripts time key presses by the wall clock.</summary>
+	/// <summary>Plays frames at the real pace: the scripts time key presses by the wall clock. A scene
+	/// loaded by the last frame gets one frame more, so that its screen is drawn.</summary>
 	public static void Run(int frames)
 	{
 		for (int i = 0; i < frames && !Engine.QuitRequested; i++)
 		{
-			double wait = nextFrame - clock.Elapsed.TotalSeconds;
-			if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
-			nextFrame = Math.Max(nextFrame, clock.Elapsed.TotalSeconds - FrameTime) + FrameTime;
-			Engine.Frame(FrameTime);
+			int loads = Engine.LoadCount;
+			Frame();
+			if (i == frames - 1 && loads != Engine.LoadCount) Frame();
 		}
+	}
+
+	static void Frame()
+	{
+		double wait = nextFrame - clock.Elapsed.TotalSeconds;
+		if (wait > 0) Thread.Sleep(TimeSpan.FromSeconds(wait));
+		nextFrame = Math.Max(nextFrame, clock.Elapsed.TotalSeconds - FrameTime) + FrameTime;
+		Engine.Frame(FrameTime);
 	}
 
 	/// <summary>What the last OnGUI passes drew and the texts of GUIText and TextMesh objects.</summary>

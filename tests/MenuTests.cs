@@ -38,7 +38,7 @@ public class MenuTests
 	public void LanguageSwitchesEveryTextAndIsSaved()
 	{
 		string folder = HostSession.NewFolder();
-		string first = HostSession.Run(ToMenu + "click EN\nprint", folder);
+		string first = HostSession.Run(ToMenu + "print\nclick EN\nprint", folder);
 		HostSession.InOrder(first, "\"KAMPANIA\"", "== MainMenu ==", "\"CAMPAIGN\"", "\"LANGUAGE\"", "\"QUIT\"");
 		string second = HostSession.Run(ToMenu + "print\nclick LANGUAGE\nprint", folder);
 		HostSession.InOrder(second, "\"CAMPAIGN\"", "== MainMenu ==", "\"KAMPANIA\"");

@@ -7,13 +7,13 @@ public class PaymentTests
 	public void UnlockDialogRefusesTokensAndChecksPaymentsBeforeOpeningThem()
 	{
 		string output = HostSession.Run("wait 3.5\nclick 1/2 >\nclick PŁATNOŚCI\nclick Odblokuj\nprint\n"
-			+ "field 1\ntype ABC-123\nclick Odblokuj\nprint\n"
+			+ "field 1\ntype ABC-123\nprint\nclick Odblokuj\nprint\n"
 			+ "field 2\ntype zly-adres\nclick PayPal_PL\nprint\nfield 2\ntype @poczta.pl\nclick PayPal_PL\n"
 			+ "field 3\npress Backspace\ntype 3\nclick PayPal_PL #2\nprint\nfield 3\npress Backspace\ntype 7\nclick PayPal_PL #2\n"
 			+ "click Pobierz kupione monety\nprint\nclick Powrot\nrun 2\nprint");
 		HostSession.InOrder(output,
 			"\"Odblokuj\"", "== MainMenu ==",
-			"field \"ABC-123\"", "Nieprawidłowy kod",
+			"field \"ABC-123\"", "== MainMenu ==", "field \"\"", "Nieprawidłowy kod",
 			"Podaj prawidłowy adres E-mail",
 			"OPEN URL: http://game-service.example/payment?param=", "zly-adres%40poczta.pl",
 			"Podaj prawidłową ilość monet",

@@ -8,10 +8,10 @@ public class StartTests
 	{
 		string folder = HostSession.NewFolder();
 		string first = HostSession.Run("wait 3.5\nprint", folder);
-		HostSession.InOrder(first, "SCENE: Norlaro", "SCENE: MainMenu", "START GAME", "ver. 1.0.4 Windows");
+		HostSession.InOrder(first, "SCENE: Norlaro", "SCENE: MainMenu", "KAMPANIA", "ver. 1.0.4 FREE Windows");
 		Assert.True(File.Exists(Path.Combine(folder, "GDO_CFG")));
 
 		string second = HostSession.Run("press Space\nrun 2\nprint", folder);
-		HostSession.InOrder(second, "SCENE: MainMenu", "START GAME");
+		HostSession.InOrder(second, "SCENE: MainMenu", "KAMPANIA");
 	}
 }

@@ -22,6 +22,8 @@ namespace UnityEngine
 
 		/// <summary>Name of the scene now playing.</summary>
 		public static string Scene { get; private set; }
+		/// <summary>Scenes loaded since the program started.</summary>
+		public static int LoadCount { get; private set; }
 		/// <summary>Frames played since the program started.</summary>
 		public static int FrameCount { get; private set; }
 		/// <summary>Set by Application.Quit.</summary>
@@ -48,6 +50,7 @@ namespace UnityEngine
 			Physics.Reset();
 			GUI.Reset();
 			Scene = name;
+			LoadCount++;
 			Output("SCENE: " + name);
 			scenes[name]();
 		}
