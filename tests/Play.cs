@@ -8,7 +8,7 @@ using Xunit;
 /// Tests that drive the start in this process: the host's scenes and typed commands, with the game's
 /// statics and the working folder shared, so they run one after another in a temporary folder.
 /// </summary>
-[CollectionDefinition("game")]
+[CollectionDefinition("game", DisableParallelization = true)]
 public class GameCollection : ICollectionFixture<Play> { }
 
 public class Play : IDisposable
