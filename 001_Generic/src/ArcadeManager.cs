@@ -22,6 +22,8 @@ public class ArcadeManager : MonoBehaviour {
 	public static void Create_Arcade(){
 		Game.ResetLevel();
 		Game.SCORE=0;
+		Game.ENEMIES=0;
+		ArcadeTimer.on=false; //rusza dopiero po odliczaniu startowym
 		CURR_LEVEL=1;
 		Game.SHOTS_AV=1;
 		Game.GAME_INSTANCE.Mat_Background.mainTexture=Game.GAME_INSTANCE.tlo_arcade;
@@ -45,8 +47,6 @@ public class ArcadeManager : MonoBehaviour {
 		
 		ArcadeTimer.reset=true;
 		
-		//bêdziemy ustala³y nastêpny level
-		ArcadeManager.checkLVL=true;
 		if(CURR_LEVEL%3==0){
 			ArcadeManager.Create_Skrzynia_Random(true);
 		}
@@ -126,6 +126,8 @@ public class ArcadeManager : MonoBehaviour {
 		if(prevEnDir==FacingDir.Left)
 			((EnemyScript)newEnemy.GetComponent ("EnemyScript")).speed_x=-1;
 		newEnemy.rigidbody.AddForce(Vector3.up*200);
+		//nowy wrog - po zabiciu wszystkich bedziemy ustalaly nastepny level
+		checkLVL=true;
 	}
 	
 	//Losowanie tyylko naturalnych x pozycji: 
