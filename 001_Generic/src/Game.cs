@@ -464,6 +464,7 @@ public class Game : MonoBehaviour {
 			UnityEngine.Object.Destroy(((ShotScript2)newShot.GetComponent("ShotScript2")).trgShot.gameObject);
 			UnityEngine.Object.Destroy(newShot);
 		}
+		currShots.Clear();
 	}
 	
 	/// <summary>
