@@ -11,7 +11,7 @@ public class ShotScript2 : MonoBehaviour {
 	public Transform srcShot; //poczatek promienia - przy broni
 	public Transform trgShot; //koniec promienia - wierzcholek strzalu
 	
-	const float SPEED_Y = 15f; //jednostek na sekunde
+	const float SPEED_Y = 20f; //jednostek na sekunde
 	const float HARPOON_TIME = 3f; //sekundy pod sufitem
 	
 	bool atTop = false;
