@@ -18,6 +18,10 @@ public class Play : IDisposable
 
 	public Play()
 	{
+		// stand-in uslugi sieciowej gry; HttpClient.DefaultProxy kieruje tam host uslugi z kodu gry
+		var service = GameService.Program.Create(0);
+		service.StartAsync().GetAwaiter().GetResult();
+		System.Net.Http.HttpClient.DefaultProxy = new System.Net.WebProxy(System.Linq.Enumerable.First(service.Urls));
 		string dir = Path.Combine(Path.GetTempPath(), "game-play-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(dir);
 		Directory.SetCurrentDirectory(dir);
@@ -45,14 +49,26 @@ public class Play : IDisposable
 		Program.Run(1);
 	}
 
-	/// <summary>A campaign level as MainMenu and LevelManager start it.</summary>
-	public static void Campaign(int episode, int level)
+	/// <summary>A campaign level as MainMenu and LevelManager start it; with play, past the countdown.</summary>
+	public static void Campaign(int episode, int level, bool play = false)
 	{
 		Game.StartGame();
 		Game.GAME_MODE = GameMode.Camp;
 		Game.CURR_EPISODE = episode;
 		LevelManager.CURR_LEVEL = level;
+		Game.currEP_shotMissed = false;
+		Game.currEP_fieldUsed = false;
+		Game.ENEMIES = 0;
 		Scene("Campaign");
+		if (play) Do("wait 3.2");
+	}
+
+	/// <summary>Puts the object right above the agent, at the given height over its feet.</summary>
+	public static void AboveAgent(GameObject g, float height)
+	{
+		Vector3 p = Game.PLAYER.transform.position;
+		g.transform.position = new Vector3(p.x, p.y + height, g.transform.position.z);
+		if (g.rigidbody != null) g.rigidbody.velocity = Vector3.zero;
 	}
 
 	/// <summary>Typed commands of the start, one a line.</summary>

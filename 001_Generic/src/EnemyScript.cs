@@ -52,7 +52,7 @@ public class EnemyScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Game.GAME_STATE == GameState.Menu_Main || Game.isZegar || Game.GAME_STATE == GameState.Continue) {
+		if (Game.GAME_STATE == GameState.Intro || Game.isZegar || Game.GAME_STATE == GameState.Menu_Main) {
 			this.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezeAll;
 			
 			if (Game.isZegarShake) {
