@@ -4,7 +4,8 @@ using Xunit;
 
 /// <summary>
 /// The game keeps its files in the working folder and its state in statics: tests that call its
-/// classes directly run one after another, each in a fresh temporary working folder.
+/// classes directly run one after another, each in a fresh temporary working folder, and the
+/// game's settings (language, tables, medals...) are put back afterwards for the other tests.
 /// </summary>
 [CollectionDefinition("Working folder", DisableParallelization = true)]
 public class WorkingFolderCollection { }
@@ -13,6 +14,7 @@ public class WorkingFolderCollection { }
 public abstract class WorkingFolder : IDisposable
 {
 	readonly string previous;
+	readonly FILE_CFG settings = MainMenu_Script.get_FILE_CFG();
 	protected readonly string Folder;
 
 	protected WorkingFolder()
@@ -24,6 +26,7 @@ public abstract class WorkingFolder : IDisposable
 
 	public void Dispose()
 	{
+		new MainMenu_Script().set_GAME_CFG(settings);
 		Directory.SetCurrentDirectory(previous);
 		try { Directory.Delete(Folder, true); } catch (IOException) { }
 	}
