@@ -76,9 +76,11 @@ public class ArcadePlayTests
 	[Fact]
 	public void KillingAllEnemiesRaisesTheLevelOnceTheTimerRaisesItAgainAndEveryThirdLevelACrateFalls()
 	{
-		// poprzednia gra arcade konczy sie z wrogiem na planszy (Esc)
+		// wczesniejsze gry koncza sie Esc: arcade z wrogiem na planszy, kampania z gniazdem (1-5)
 		Arcade();
 		Play.Do("wait 3.2\npress Escape\nrun 2");
+		Play.Campaign(1, 5, true);
+		Play.Do("press Escape\nrun 2");
 		Assert.Equal("MainMenu", Engine.Scene);
 
 		Arcade();

@@ -23,6 +23,7 @@ public class ArcadeManager : MonoBehaviour {
 		Game.ResetLevel();
 		Game.SCORE=0;
 		Game.ENEMIES=0;
+		Game.IsEndLevel=false;
 		ArcadeTimer.on=false; //rusza dopiero po odliczaniu startowym
 		CURR_LEVEL=1;
 		Game.SHOTS_AV=1;
