@@ -8,7 +8,7 @@ public class MenuTests
 	const string ToMenu = "wait 3.5\n";
 
 	[Fact]
-	public void EpisodeChoiceShowsTheLockedPicturePastTheActiveAndFreeEpisodes()
+	public void EpisodeChoiceMovesWithTheArrowButtonsAndTheKeyboard()
 	{
 		string folder = HostSession.NewFolder();
 		FILE_CFG cfg = SavedFiles.Config();
@@ -24,7 +24,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void EpisodePastTheFreeOnesIsLockedWhileTheGameIsLocked()
+	public void EpisodePastTheActiveOrTheFreeOnesShowsTheLockedPicture()
 	{
 		string folder = HostSession.NewFolder();
 		FILE_CFG cfg = SavedFiles.Config();
@@ -32,6 +32,8 @@ public class MenuTests
 		SavedFiles.Write(folder, "GDO_CFG", cfg);
 		string output = HostSession.Run(ToMenu + "click >\nprint", folder);
 		HostSession.InOrder(output, "<Mini_Locked>", "EPIZOD 4");
+		output = HostSession.Run(ToMenu + "click >\nprint");
+		HostSession.InOrder(output, "<Mini_Locked>", "EPIZOD 2");
 	}
 
 	[Fact]

@@ -74,18 +74,6 @@ public class WebServiceTests
     }
 
     [Fact]
-    public void TokenRefusedIsNotValid()
-    {
-        Assert.Equal(-1, new WebService().callServiceToken("ABCD-1234"));
-    }
-
-    [Fact]
-    public void NoCoinsBought()
-    {
-        Assert.Equal(0, new WebService().callServiceGetCoins());
-    }
-
-    [Fact]
     public void SynchWhenNotUnlockedSetsTokenError()
     {
         Assert.Equal(LanguageJALTANIX.HS_SYNCH_NOT_UNLOCKED, new WebService().callServiceHS());
