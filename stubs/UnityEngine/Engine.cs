@@ -215,7 +215,6 @@ namespace UnityEngine
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
 		public static void Quit() { Engine.QuitRequested = true; Engine.Output("QUIT"); }
 		public static void OpenURL(string url) { Engine.Output("OPEN URL: " + url); }
-		public static string loadedLevelName { get { return Engine.Scene; } }
 	}
 
 	public class WWW

@@ -126,7 +126,6 @@ namespace UnityEngine
 
 		public static void SetNextControlName(string name) { nextName = name; }
 		public static void FocusControl(string name) { keyboardFocus = name; }
-		public static string GetNameOfFocusedControl() { return keyboardFocus ?? string.Empty; }
 
 		public static void DrawTexture(Rect r, Texture image) { Record("texture", r, null, image, null); }
 

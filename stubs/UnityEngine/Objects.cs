@@ -80,7 +80,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return this; } }
 		public Transform transform { get { return (Transform)components[0]; } }
 		public bool CompareTag(string t) { return tag == t; }
-		public void SetActive(bool v) { activeSelf = v; }
 
 		public Component AddComponent(Type t)
 		{
@@ -218,8 +217,6 @@ namespace UnityEngine
 		{
 			Engine.invokes.Add(new Engine.Invocation { target = this, method = methodName, due = Time.time + time });
 		}
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -269,14 +266,11 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return children.Count; } }
-
 		public Transform FindChild(string name)
 		{
 			foreach (Transform t in children) if (t.gameObject.name == name) return t;
 			return null;
 		}
-		public Transform Find(string name) { return FindChild(name); }
 
 		public void RotateAround(Vector3 axis, float angle) { }
 

@@ -16,8 +16,6 @@ namespace UnityEngine
 		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64, FreezeRotation = 112, FreezeAll = 126
 	}
 
-	public enum ForceMode { Force, Impulse, VelocityChange, Acceleration }
-
 	public class Collider : Component
 	{
 		public bool isTrigger;
@@ -53,18 +51,8 @@ namespace UnityEngine
 		public bool isKinematic;
 		public RigidbodyConstraints constraints;
 
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			switch (mode)
-			{
-				case ForceMode.Force: velocity += force * (Physics.fixedStep / mass); break;
-				case ForceMode.Impulse: velocity += force / mass; break;
-				case ForceMode.Acceleration: velocity += force * Physics.fixedStep; break;
-				default: velocity += force; break;
-			}
-		}
+		// sila przez jeden krok fizyki
+		public void AddForce(Vector3 force) { velocity += force * (Physics.fixedStep / mass); }
 	}
 
 	public struct RaycastHit
