@@ -45,7 +45,8 @@ public static class Scenes
 		return g;
 	}
 
-	/// <summary>Blank placeholders, named after their field, for the art, skin and sound fields left empty.</summary>
+	/// <summary>Blank placeholders, named after their field, for the art, skin and sound fields left empty.
+	/// Audio sources start off: the scripts switch them on when the sound is on.</summary>
 	public static void Fill(Component c)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -57,6 +58,7 @@ public static class Scenes
 			else if (f.FieldType == typeof(Material)) f.SetValue(c, new Material(f.Name));
 		}
 		if (c is Renderer) ((Renderer)c).material = new Material(c.name);
+		if (c is AudioSource) ((AudioSource)c).enabled = false;
 	}
 
 	// Ekrany menu: skrypt ekranu oraz "GameObject" ze zrodlem dzwieku.

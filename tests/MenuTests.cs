@@ -96,16 +96,6 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void SoundTogglesAndIsSaved()
-	{
-		string folder = HostSession.NewFolder();
-		string first = HostSession.Run(ToMenu + "click 1/2 >\nprint\nclick DŹWIĘK\nprint", folder);
-		HostSession.InOrder(first, "\"DŹWIĘK\"", "\"TAK\"", "== MainMenu ==", "\"DŹWIĘK\"", "\"NIE\"");
-		string second = HostSession.Run(ToMenu + "click 1/2 >\nprint", folder);
-		HostSession.InOrder(second, "\"DŹWIĘK\"", "\"NIE\"");
-	}
-
-	[Fact]
 	public void AboutShowsTheTextAndCopiesTheMachineId()
 	{
 		string output = HostSession.Run(ToMenu + "click 1/2 >\nclick O GRZE\nprint\nclick Kopiuj ID do schowka\nclick Powrot\nrun 2\nprint\nclick O GRZE\npress Escape\nprint");
@@ -127,5 +117,25 @@ public class MenuTests
 			"OPEN URL: http://game-site.example/oprojekcie_pl.html",
 			"OPEN URL: http://gamestudio.example/projects.html",
 			"SCENE: MainMenu");
+	}
+}
+
+/// <summary>The menu's sound switch in this process, where the scene's audio source can be read.</summary>
+[Collection("game")]
+public class MenuSoundTests
+{
+	[Fact]
+	public void SoundTogglesAndIsSavedAndTheMenuMusicFollowsIt()
+	{
+		FILE_CFG cfg = SavedFiles.Config();
+		cfg.SOUND_ON = false;
+		SavedFiles.Write(".", "GDO_CFG", cfg);
+		Play.Scene("MainMenu");
+		HostSession.InOrder(Play.Do("click 1/2 >"), "\"DŹWIĘK\"", "\"NIE\"");
+		Assert.False(UnityEngine.GameObject.Find("GameObject").audio.enabled);
+		HostSession.InOrder(Play.Do("click DŹWIĘK"), "\"DŹWIĘK\"", "\"TAK\"");
+		Play.Scene("MainMenu");
+		HostSession.InOrder(Play.Do("click 1/2 >"), "\"DŹWIĘK\"", "\"TAK\"");
+		Assert.True(UnityEngine.GameObject.Find("GameObject").audio.enabled);
 	}
 }
