@@ -39,7 +39,7 @@ public class CampaignTests
 	}
 
 	[Fact]
-	public void AgentWalksStopsAtTheWallsAndFallsToTheGround()
+	public void AgentWalksStopsAtTheWallsAndFallsToTheGroundAndEnemiesTurnAtWallsAhead()
 	{
 		Play.Campaign(1, 2, true);
 		FreezeEnemies();
@@ -54,6 +54,22 @@ public class CampaignTests
 		Play.Do("wait 1.5");
 		Assert.Equal(LevelManager.PLAYER_Y_GROUND, Game.PLAYER.transform.position.y, 2);
 		Assert.False(Game.falling);
+
+		// wrog idacy w lewo: sciana (warstwa 23) po skosie za nim go nie zawraca, po skosie przed nim tak
+		Game.isZegar = false;
+		EnemyScript enemy = (EnemyScript)FirstEnemy().GetComponent("EnemyScript");
+		GameObject wall = new GameObject("wall") { layer = 23 };
+		wall.AddComponent<BoxCollider>();
+		wall.transform.localScale = new Vector3(0.3f, 0.1f, 10f);
+		foreach (float wallX in new[] { 0.15f, -0.25f })
+		{
+			enemy.transform.position = new Vector3(0f, 8f, enemy.transform.position.z);
+			enemy.rigidbody.velocity = Vector3.zero;
+			enemy.speed_x = -1f;
+			wall.transform.position = new Vector3(wallX, 8.2f, 0f);
+			Play.Do("run 1");
+			Assert.Equal(wallX > 0 ? -1f : 1f, enemy.speed_x);
+		}
 	}
 
 	[Fact]

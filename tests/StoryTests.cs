@@ -7,10 +7,11 @@ public class StoryTests
 	[Fact]
 	public void StartGameGoesThroughTheIntroAndTheMapToTheFirstLevel()
 	{
-		string output = HostSession.Run("wait 3.5\nclick KAMPANIA\nrun 2\nclick Pomiń\nrun 2\nprint\npress Escape\nrun 2\n"
+		string output = HostSession.Run("wait 3.5\nclick KAMPANIA\nrun 2\nclick Pomiń\nrun 2\nprint\nwait 5.5\nprint\npress Escape\nrun 2\n"
 			+ "click KAMPANIA\nrun 2\nprint\npress Space\nwait 0.3\npress Space\nwait 0.3\nprint\npress Space\nrun 2\n"
 			+ "click Pomiń\nprint\nclick OK\nrun 2\nprint");
-		HostSession.InOrder(output, "SCENE: Intro_EP1", "SCENE: map_campaign", "button \"Pomiń\"",
+		// trasa epizodu 1 rysuje sie 10 s: po 5.5 s wciaz "Pomiń"
+		HostSession.InOrder(output, "SCENE: Intro_EP1", "SCENE: map_campaign", "button \"Pomiń\"", "button \"Pomiń\"",
 			"SCENE: MainMenu", "SCENE: Intro_EP1", "Niedaleka przyszłość", "LABORATORIUM",
 			"SCENE: map_campaign", "button \"OK\"", "L O N D Y N ,  A N G L I A",
 			"SCENE: Campaign", "Value_Level: 1-1\n");
@@ -22,11 +23,12 @@ public class StoryTests
 public class StoryScreenTests
 {
 	[Fact]
-	public void EachIntroTurnsItsPagesOnAnyKeyAndSkipGoesToTheMap()
+	public void EachIntroTurnsItsPagesOnAnyKeyAndSkipGoesToTheMapAtTheEpisodesStop()
 	{
 		int[] pages = { 3, 2, 1, 1, 1, 1, 1, 1, 1, 1 };
 		for (int ep = 1; ep <= 10; ep++)
 		{
+			Game.CURR_EPISODE = ep;
 			Play.Scene("Intro_EP" + ep);
 			string screen = Play.Do("");
 			for (int page = 1; page < pages[ep - 1]; page++)
@@ -42,6 +44,8 @@ public class StoryScreenTests
 			Play.Scene("Intro_EP" + ep);
 			Play.Do("click Pomiń");
 			Assert.Equal("map_campaign", Engine.Scene);
+			// kamera mapy startuje przy przystanku epizodu, nie w srodku sceny
+			Assert.True(GameObject.Find("Main Camera").transform.position.magnitude > 50f, "map camera of episode " + ep);
 		}
 	}
 

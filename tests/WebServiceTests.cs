@@ -118,7 +118,7 @@ public class WebServiceTests
     }
 
     [Fact]
-    public async Task MalformedTokenReply()
+    public async Task MalformedTokenReplyAndGlobalListWithoutReturn()
     {
         WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
         builder.Logging.ClearProviders();
@@ -127,15 +127,22 @@ public class WebServiceTests
         other.MapPost("/soap", () => Results.Text(
             "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>" +
             "<ns2:unlockGameByTokenResponse xmlns:ns2=\"http://service.game-studio.example/\">" +
-            "<return>NOT A REPLY</return></ns2:unlockGameByTokenResponse></soap:Body></soap:Envelope>", "text/xml"));
+            "<return>NOT A REPLY</return></ns2:unlockGameByTokenResponse>" +
+            "<ns2:getGlobalHighscoreResponse xmlns:ns2=\"http://service.game-studio.example/\"/></soap:Body></soap:Envelope>", "text/xml"));
         await other.StartAsync();
         try
         {
             HttpClient.DefaultProxy = new WebProxy(other.Urls.First());
             Assert.Equal(-2, new WebService().callServiceToken("ABCD-1234"));
+
+            // no return entry: an error, and the global list kept
+            File.WriteAllText(AppConfig.globalHSFilePath, "kept");
+            Assert.Equal(LanguageJALTANIX.HS_SYNCH_FILE_ERROR, new WebService().callServiceHS());
+            Assert.Equal("kept", File.ReadAllText(AppConfig.globalHSFilePath));
         }
         finally
         {
+            File.Delete(AppConfig.globalHSFilePath);
             await other.StopAsync();
         }
     }

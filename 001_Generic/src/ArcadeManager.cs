@@ -12,6 +12,8 @@ public class ArcadeManager : MonoBehaviour {
 	public static LevelManager.EnemyColor prevColor;
 	public static LevelManager.EnemyColor prevOtherColor;
 	public static FacingDir prevEnDir=FacingDir.Left;
+	//jeden generator na wszystkie losowania: nowe generatory z tej samej chwili losuja to samo
+	private static System.Random random = new System.Random();
 	
 	// wywo³ywane gdy starty z menu
 	public static void Begin_Arcade(){
@@ -124,7 +126,8 @@ public class ArcadeManager : MonoBehaviour {
 		GameObject newEnemy=LevelManager.getEnemy(1, pos);
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(newEnemy.collider, CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
 		setNextColor(newEnemy);
-		if(prevEnDir==FacingDir.Left)
+		//kierunek z pozycji (getRandomPosX): od -2 w prawo stoi wrog idacy w lewo
+		if(pos.x>=-2)
 			((EnemyScript)newEnemy.GetComponent ("EnemyScript")).speed_x=-1;
 		newEnemy.rigidbody.AddForce(Vector3.up*200);
 		//nowy wrog - po zabiciu wszystkich bedziemy ustalaly nastepny level
@@ -142,7 +145,7 @@ public class ArcadeManager : MonoBehaviour {
 			posMIN= -2;
 		}
 		
-		System.Random rd = new System.Random();
+		System.Random rd = random;
 		double difference= posMAX-posMIN;
 		double rn= rd.NextDouble();
 		double resd= rn*difference + posMIN;
@@ -155,7 +158,7 @@ public class ArcadeManager : MonoBehaviour {
 		float posMAX=  11f;
 		float posMIN=  8f;
 		
-		System.Random rd = new System.Random();
+		System.Random rd = random;
 		double difference= posMAX-posMIN;
 		double rn= rd.NextDouble();
 		double resd= rn*difference + posMIN;
@@ -164,7 +167,7 @@ public class ArcadeManager : MonoBehaviour {
 	}
 	
 	public static int getRandomEnemySize(int sizeMin, int sizeMax){
-		System.Random rd = new System.Random();
+		System.Random rd = random;
 		int res= rd.Next(sizeMin, sizeMax);
 		return res;
 	}
@@ -210,7 +213,7 @@ public class ArcadeManager : MonoBehaviour {
 			break;
 		}
 		
-		System.Random rd = new System.Random();
+		System.Random rd = random;
 		double difference= skrzyniaPosMAX-skrzyniaPosMIN;
 		double rn= rd.NextDouble();
 		double resd= rn*difference + skrzyniaPosMIN;

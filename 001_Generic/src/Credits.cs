@@ -88,7 +88,7 @@ public class Credits : MonoBehaviour
             currImage++;
             countDownSeconds = currLvlTime;
             on = true;
-            if (currImage == 11)
+            if (currImage == 12)
             {
                 Application.LoadLevel("MainMenu");
             }

@@ -153,8 +153,8 @@ public class EnemyScript : MonoBehaviour {
 			}
 			if (speed_x == -1) {
 				if (Physics.Raycast(transform.position, Vector3.left, range * 1.5f, groundMaskDown.value)
-						|| Physics.Raycast(transform.position, new Vector3(range, range, 0), range * 0.9f, groundMaskDown.value)
-						|| Physics.Raycast(transform.position, new Vector3(range, -range, 0), range * 0.9f, groundMaskDown.value)) {
+						|| Physics.Raycast(transform.position, new Vector3(-range, range, 0), range * 0.9f, groundMaskDown.value)
+						|| Physics.Raycast(transform.position, new Vector3(-range, -range, 0), range * 0.9f, groundMaskDown.value)) {
 					swapLeft = true;
 				}
 			}
@@ -171,8 +171,8 @@ public class EnemyScript : MonoBehaviour {
 		}
 		if (speed_x == -1) {
 			if (Physics.Raycast(transform.position, Vector3.left, range * 1.5f, groundMaskVert.value)
-					|| Physics.Raycast(transform.position, new Vector3(range, range, 0), range * 0.5f, groundMaskVert.value)
-					|| Physics.Raycast(transform.position, new Vector3(range, -range, 0), range * 0.5f, groundMaskVert.value)) {
+					|| Physics.Raycast(transform.position, new Vector3(-range, range, 0), range * 0.5f, groundMaskVert.value)
+					|| Physics.Raycast(transform.position, new Vector3(-range, -range, 0), range * 0.5f, groundMaskVert.value)) {
 				swapLeft = true;
 				goto FieldDetection;
 			}

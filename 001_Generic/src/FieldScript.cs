@@ -16,6 +16,7 @@ public class FieldScript : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		countDownSeconds = timeMul;
+		prevTime = Time.time;
 		on = true;
 	}
 	

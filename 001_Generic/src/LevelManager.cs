@@ -1467,6 +1467,7 @@ public class LevelManager : MonoBehaviour {
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(E2.collider,CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(E3.collider,CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
 		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(E4.collider,CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
+		CollisionIgnoreManager.collisionIgnoreManager.addIgnore(E5.collider,CollisionIgnoreManager.EnemyMask,CollisionIgnoreManager.EnemyMask);
 	}
 	
 	private static void Create_84(){
@@ -1505,6 +1506,7 @@ public class LevelManager : MonoBehaviour {
 		Game.GAME_INSTANCE.Mat_Shelf.mainTexture = Game.GAME_INSTANCE.sh_side;
 		ClearPlatforms();
 		LevelFactory.Respawn();
+		AddPlatform(LevelFactory.LEVEL_FACTORY.lvl85, LevelFactory.LEVEL_FACTORY.lvl85pos);
 		Game.PLAYER.transform.position = new Vector3(-1.39f, PLAYER_Y_GROUND, PLAYER_Z);
 		
 		int generatorsHP=6;
@@ -1753,6 +1755,7 @@ public class LevelManager : MonoBehaviour {
 		Game.GAME_INSTANCE.Mat_Shelf.mainTexture = Game.GAME_INSTANCE.sh_cracow;
 		ClearPlatforms();
 		LevelFactory.Respawn();
+		AddPlatform(LevelFactory.LEVEL_FACTORY.lvl101, LevelFactory.LEVEL_FACTORY.lvl101pos);
 		Game.PLAYER.transform.position = new Vector3(-1.75f, PLAYER_Y_GROUND, PLAYER_Z);
 		GameObject E0 = getRandomEnemy(1, new Vector3(-10.61f, 9.38f, Z_POS));
 		GameObject E1 = getRandomEnemy(1, new Vector3(-1.49f, 9.38f, Z_POS));

@@ -71,7 +71,7 @@ public class MapArcade : MonoBehaviour
         }
         if(showLDN)
         {
-            GUI.Box(new Rect(width / 2 - width / 7.5f / 4.0f, height - height / 24 * 1.5f, width / 7.5f, height/24), LanguageJALTANIX.LOADING ,MapCampaign.getStyle_lLoading());
+            GUI.Box(new Rect(width / 2 - width / 7.5f / 2.0f, height - height / 24 * 1.5f, width / 7.5f, height/24), LanguageJALTANIX.LOADING ,MapCampaign.getStyle_lLoading());
         }
 
     }

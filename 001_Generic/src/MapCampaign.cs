@@ -104,6 +104,9 @@ public class MapCampaign : MonoBehaviour
             case 9:
                 mainCam.transform.position = vCam9;
                 break;
+            case 10:
+                mainCam.transform.position = vCam10;
+                break;
         }
 
     }
@@ -239,42 +242,46 @@ public class MapCampaign : MonoBehaviour
         GUI.skin = skin;
         Screen.showCursor = true;
 
-        time += 1 * Time.deltaTime;
+        // OnGUI przychodzi kilka razy na klatke (layout, repaint, wejscie): czas i kamera raz, przy repaint
+        if (Event.current.type == EventType.Repaint)
+        {
+            time += 1 * Time.deltaTime;
 
-        switch (Game.CURR_EPISODE)
-        { 
-            case 1:
-                RenderLine1(time);
-                break;
-            case 2:
-                RenderLine2(time);
-                break;
-            case 3:
-                RenderLine3(time);
-                break;
-            case 4:
-                RenderLine4(time);
-                break;
-            case 5:
-                RenderLine5(time);
-                break;
-            case 6:
-                RenderLine6(time);
-                break;
-            case 7:
-                RenderLine7(time);
-                break;
-            case 8:
-                RenderLine8(time);
-                break;
-            case 9:
-                RenderLine9(time);
-                break;
-            case 10:
-                RenderLine10(time);
-                break;
-            default:
-                break;
+            switch (Game.CURR_EPISODE)
+            { 
+                case 1:
+                    RenderLine1(time);
+                    break;
+                case 2:
+                    RenderLine2(time);
+                    break;
+                case 3:
+                    RenderLine3(time);
+                    break;
+                case 4:
+                    RenderLine4(time);
+                    break;
+                case 5:
+                    RenderLine5(time);
+                    break;
+                case 6:
+                    RenderLine6(time);
+                    break;
+                case 7:
+                    RenderLine7(time);
+                    break;
+                case 8:
+                    RenderLine8(time);
+                    break;
+                case 9:
+                    RenderLine9(time);
+                    break;
+                case 10:
+                    RenderLine10(time);
+                    break;
+                default:
+                    break;
+            }
         }
         
         DateTime now = DateTime.Now;

@@ -22,6 +22,10 @@ public class Norlaro : MonoBehaviour
 		
 		GUI.DrawTexture(new Rect (0, 0, width, height), image);
 		
+		// OnGUI przychodzi kilka razy na klatke: czas liczony i wczytanie raz, przy repaint
+		if(Event.current.type != EventType.Repaint)
+			return;
+		
 		time += Time.deltaTime;
 		
         if(Input.anyKey || time >= 3.0f)

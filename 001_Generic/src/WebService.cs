@@ -78,6 +78,9 @@ public class WebService : MonoBehaviour {
             }
         }
 
+        if (result_text == string.Empty)
+            return LanguageJALTANIX.HS_SYNCH_FILE_ERROR;
+
         JaltanixFile.SaveFileBytes("GDO_CFG_GL", Convert.FromBase64String(result_text));
 
         return "OK";
