@@ -139,3 +139,24 @@ public class MenuSoundTests
 		Assert.True(UnityEngine.GameObject.Find("GameObject").audio.enabled);
 	}
 }
+
+/// <summary>The credits in this process, their frames played one after another without the clock.</summary>
+[Collection("game")]
+public class CreditsScrollTests
+{
+	[Fact]
+	public void EveryCreditBoxComesOnScreenBeforeTheLastSlideGoesToTheMenu()
+	{
+		Play.Scene("Credits");
+		var seen = new HashSet<string>();
+		for (int f = 0; f < 300 / Program.FrameTime && UnityEngine.Engine.Scene == "Credits"; f++)
+		{
+			UnityEngine.Engine.Frame(Program.FrameTime);
+			seen.UnionWith(Program.ScreenText().Split('\n'));
+		}
+		Assert.Equal("MainMenu", UnityEngine.Engine.Scene);
+		Assert.Contains(seen, l => l.Contains("<image11>"));
+		Assert.Contains(seen, l => l.Contains("The Kyoto Connection - Voyage III"));
+		Assert.Contains(seen, l => l.Contains("http://www.freesound.org/people/sounduser12"));
+	}
+}

@@ -109,9 +109,7 @@ public class CreditsText : MonoBehaviour
 
     public static void ScrollText(GUISkin skinBox, GUISkin skinLabel, GUISkin skinLabelH)
     {
-        // wolane z OnGUI kilka razy na klatke: przesuw raz, przy repaint
-        if (Event.current.type == EventType.Repaint)
-            dy += height * 0.02f * Time.deltaTime;
+        dy += height * 0.02f * Time.deltaTime;
 
         foreach (CRD_BOX box in boxes)
         {
