@@ -258,8 +258,7 @@ public class ArcadeManager : MonoBehaviour {
 		 
 		SkrzyniaType shp=	SkrzyniaType.Niespodzianka	;
 		if(!niesp){
-			int skrzyniaType=ArcadeManager.getRandomEnemySize(1,6);
-			shp=(SkrzyniaType) skrzyniaType;	
+			shp=(SkrzyniaType)ArcadeManager.getRandomEnemySize(1,6);
 		}
 		
 		GameObject createSkrzynia=(GameObject)GameObject.Instantiate(Game.GAME_INSTANCE.Skrzynia,newPos, Quaternion.identity);

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Dziura w podlodze: wrogowie o rozmiarze do enemy_blok odbijaja sie nad nia, wieksi wpadaja
-/// (0 - nikogo nie blokuje). Czyta EnemyScript.
+/// Dziura w podlodze: wrogowie o rozmiarze do enemy_blok (1 - najwiekszy) odbijaja sie nad nia,
+/// mniejsi wpadaja (0 - nikogo nie blokuje). Czyta EnemyScript.
 /// </summary>
 public class DziuraHelper : MonoBehaviour {
 	

@@ -109,12 +109,12 @@ public class EnemyScript : MonoBehaviour {
 		}
 		if (doMaxTop) {
 			this.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezeRotation;
-			Vector3 vel = this.transform.position;
-			vel.y -= 0.01f;
-			if (vel.y >= top) {
-				vel.y = top - 0.01f;
+			Vector3 pos = this.transform.position;
+			pos.y -= 0.01f;
+			if (pos.y >= top) {
+				pos.y = top - 0.01f;
 			}
-			this.transform.position = vel;
+			this.transform.position = pos;
 			doMaxTop = false;
 		} else if (this.transform.position.y > top) {
 			this.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezeAll;

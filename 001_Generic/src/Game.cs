@@ -3,8 +3,9 @@
  * arcade level. Each frame, Update reads input, detects death or a win and moves GAME_STATE
  * forward, while OnGUI draws the dialog that matches that state. Nearly all state lives in public
  * static fields that other scripts read and write; these keep their values across scene loads, so
- * StartGame, ResetLevel and continueGame reset them by hand. Each shot is kept in currShots
- * together with its two bolt endpoints, and all three objects are always destroyed together.
+ * StartGame, ResetLevel and continueGame reset them by hand. Each shot in currShots holds its two
+ * bolt endpoints (ShotScript2's srcShot and trgShot), and all three objects are always destroyed
+ * together.
  */
 using System;
 using System.Collections.Generic;
@@ -167,9 +168,10 @@ public class Game : MonoBehaviour {
     public static bool currEP_fieldUsed = false;
 
     /// <summary>
-    /// Ten-bit masks with one bit per campaign episode, set by SetSumFromEp: episode 1 is 512 and
-    /// episode 10 is 1, so 1023 means every episode earned its star and the medal screen shows the
-    /// full medal.
+    /// Ten-bit masks. MEDAL_SHOTS and MEDAL_LIVES have one bit per campaign episode, set by
+    /// SetSumFromEp: episode 1 is 512 and episode 10 is 1; MEDAL_ARCADE gains a bit every five
+    /// arcade levels (ArcadeManager). 1023 means every star is earned and the medal screen shows
+    /// the full medal.
     /// </summary>
     public static UInt32 MEDAL_SHOTS = 0;
     public static UInt32 MEDAL_LIVES = 0;
@@ -184,7 +186,8 @@ public class Game : MonoBehaviour {
 
 	/// <summary>
 	/// Per-frame input flags; testKeyboard clears them at the start of every Update and sets them
-	/// again only while input is accepted, so none stays on after a key is released.
+	/// again only while input is accepted, so none stays on after a key is released. isField is the
+	/// exception: makeField sets it and the field, ResetLevel or continueGame clear it.
 	/// </summary>
 	public static bool isLeft = false;
 	public static bool isRight = false;
@@ -388,12 +391,11 @@ public class Game : MonoBehaviour {
 	/// SPANIE OBIEKTU jednorazowo na starcie - unikniecie konfliktu animacji itd
 	/// </summary>
 	void initObjectsOnStart(){
-		currField = (GameObject)((Transform)UnityEngine.Transform.Instantiate(GAME_INSTANCE.FieldPrefab)).gameObject;
+		currField = ((Transform)UnityEngine.Transform.Instantiate(GAME_INSTANCE.FieldPrefab)).gameObject;
 		// Placed at -50 on every axis so it stays out of view until Destroy removes it at the end
 		// of the frame.
 		currField.transform.position = new Vector3(-50f,-50f,-50f);
-		Vector3 szczytysz = new Vector3(0.015f,0.01f,0.016f);
-		currField.transform.localScale = szczytysz;
+		currField.transform.localScale = new Vector3(0.015f,0.01f,0.016f);
 		UnityEngine.Object.Destroy(currField);
 	}
 	
@@ -457,12 +459,12 @@ public class Game : MonoBehaviour {
 	/// </summary>
 	public static void destroyAllShots(){
 		if (currShots == null) return;
-		GameObject newShot = null;
+		GameObject shot = null;
 		for(int i = 0; i<currShots.Count; i++){
-			newShot = (GameObject)currShots[i];
-			UnityEngine.Object.Destroy(((ShotScript2)newShot.GetComponent("ShotScript2")).srcShot.gameObject);
-			UnityEngine.Object.Destroy(((ShotScript2)newShot.GetComponent("ShotScript2")).trgShot.gameObject);
-			UnityEngine.Object.Destroy(newShot);
+			shot = currShots[i];
+			UnityEngine.Object.Destroy(((ShotScript2)shot.GetComponent("ShotScript2")).srcShot.gameObject);
+			UnityEngine.Object.Destroy(((ShotScript2)shot.GetComponent("ShotScript2")).trgShot.gameObject);
+			UnityEngine.Object.Destroy(shot);
 		}
 		currShots.Clear();
 	}
@@ -677,7 +679,7 @@ public class Game : MonoBehaviour {
                             // count never goes above SHOTS_AV.
                             if (currShots.Count == SHOTS_AV)
                             {
-                                DestroyShot(((GameObject)currShots[0]));
+                                DestroyShot(currShots[0]);
                                 ShotScript2.MissedShot();
                             }
 
@@ -1085,8 +1087,7 @@ public class Game : MonoBehaviour {
                     if (MEDAL_SHOTS != 1023)
                     {
                         GUI.Label(new Rect(width / 2 - SZER_KRAFT / 2, SZER_KONT + SZER_KRAFT * 0.225f, SZER_KRAFT, SZER_KRAFT - (SZER_KONT + SZER_KRAFT * 0.125f)), star, MainMenu_Script.getStyle_lMedalGameGUI());
-                        UInt32 m1= MEDAL_SHOTS;
-                        int countSt = CommonHelper.countStars(m1);
+                        int countSt = CommonHelper.countStars(MEDAL_SHOTS);
                         GUI.Label(new Rect(width / 2 - SZER_KRAFT / 2, SZER_KONT + SZER_KRAFT * 0.875f, SZER_KRAFT, SZER_KRAFT * 0.125f), countSt + "/10", MainMenu_Script.getStyle_lMedalsType());
                     }
                     else
@@ -1103,8 +1104,7 @@ public class Game : MonoBehaviour {
                     if (MEDAL_LIVES != 1023)
                     {
                         GUI.Label(new Rect(width / 2 - SZER_KRAFT / 2, SZER_KONT + SZER_KRAFT * 0.225f, SZER_KRAFT, SZER_KRAFT - (SZER_KONT + SZER_KRAFT * 0.125f)), star, MainMenu_Script.getStyle_lMedalGameGUI());
-                        UInt32 m2 = MEDAL_LIVES;
-                        int countSt = CommonHelper.countStars(m2);
+                        int countSt = CommonHelper.countStars(MEDAL_LIVES);
                         GUI.Label(new Rect(width / 2 - SZER_KRAFT / 2, SZER_KONT + SZER_KRAFT * 0.875f, SZER_KRAFT, SZER_KRAFT * 0.125f), countSt + "/10", MainMenu_Script.getStyle_lMedalsType());
                     }
                     else
@@ -1228,11 +1228,11 @@ public class Game : MonoBehaviour {
 		shotPos.y+=2.0f;
         shotPos.x += 0.4f;
 
-        GameObject shotSRC = (GameObject)((Transform)UnityEngine.Transform.Instantiate(ShotSRCPrefab, shotPos, Quaternion.identity)).gameObject;
-        GameObject shotTRG = (GameObject)((Transform)UnityEngine.Transform.Instantiate(ShotTRGPrefab, shotPos, Quaternion.identity)).gameObject;
+        GameObject shotSRC = ((Transform)UnityEngine.Transform.Instantiate(ShotSRCPrefab, shotPos, Quaternion.identity)).gameObject;
+        GameObject shotTRG = ((Transform)UnityEngine.Transform.Instantiate(ShotTRGPrefab, shotPos, Quaternion.identity)).gameObject;
         ((LightningBolt)shotSRC.GetComponent("LightningBolt")).target = shotTRG.transform;
         
-        GameObject newShot = (GameObject)((Transform)UnityEngine.Transform.Instantiate(ShotPrefab, shotPos, Quaternion.identity)).gameObject;
+        GameObject newShot = ((Transform)UnityEngine.Transform.Instantiate(ShotPrefab, shotPos, Quaternion.identity)).gameObject;
         ((ShotScript2)newShot.GetComponent("ShotScript2")).srcShot = shotSRC.transform;
         ((ShotScript2)newShot.GetComponent("ShotScript2")).trgShot = shotTRG.transform;
         
@@ -1338,8 +1338,8 @@ public class Game : MonoBehaviour {
 	public static void DoSkrzynia_Wabik()
     {
 		
-		// Turns every enemy toward the player's x. Example: an enemy at x 1 moving with speed_x -2
-		// while the player is at x 5 gets speed_x 2. Enemies already heading toward the player are
+		// Turns every enemy toward the player's x. Example: an enemy at x 1 moving with speed_x -1
+		// while the player is at x 5 gets speed_x 1. Enemies already heading toward the player are
 		// left as they are.
 		Vector3 hpos = PLAYER.transform.position;
         if (SOUND_ON) GAME_INSTANCE.audio.PlayOneShot(GAME_INSTANCE.sSkrzyniaWabik);

@@ -88,7 +88,7 @@ public class PlayerAnims : MonoBehaviour {
 		}
 		else if (!Game.onLadder && !Game.falling)
 		{
-			animation.Play(ANIM_IDLE_SHORT);;	
+			animation.Play(ANIM_IDLE_SHORT);	
 		
 		}
 	}

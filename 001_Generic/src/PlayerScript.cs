@@ -311,8 +311,7 @@ void UpdateMovement()
 			{
 				// The random result is cast straight to SkrzyniaType by number, so it depends on
 				// the enum's numeric values.
-				int typ = ArcadeManager.getRandomEnemySize(1,7);
-				  skrzyniaType = (SkrzyniaType)typ;
+				skrzyniaType = (SkrzyniaType)ArcadeManager.getRandomEnemySize(1,7);
 			
 			}
 			
@@ -413,9 +412,7 @@ void UpdateMovement()
         Vector3 posit = Game.PLAYER.transform.position;
         posit.y = posit.y + 1f;
         Game.currField.transform.position = posit;
-        Vector3 scale = new Vector3(0.015f,0.01f,0.016f);
-		
-        Game.currField.transform.localScale = scale;
+        Game.currField.transform.localScale = new Vector3(0.015f,0.01f,0.016f);
 		
 		//zbyt szybko sie pojawialy nowe pola (o tym samym parencie)
         Game.lastFieldTime = System.DateTime.Now;

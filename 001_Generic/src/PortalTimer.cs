@@ -2,8 +2,8 @@
  * Counts down a per-episode spawn interval in seconds. Each time it reaches zero, it spawns an
  * enemy at a portal position chosen by episode, plays the portal sound and restarts. Start picks
  * the interval; OnGUI does the ticking, using Time.time differences, so the rate of GUI events
- * does not change its speed. Other code steers it through static flags: afterPause re-bases the
- * clock, and reset restarts the count.
+ * does not change its speed. Its static flags afterPause and reset re-base the clock and restart
+ * the count.
  */
 using UnityEngine;
 
