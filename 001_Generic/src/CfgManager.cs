@@ -14,7 +14,7 @@ public class CfgManager {
 	
 	/// <summary>
 	/// X_WIDTH = najwieksza znana szerokosc nie wieksza od ekranu (480 dla mniejszych), Y_HEIGHT w
-	/// tej samej proporcji. Np. 1366x768 daje 1280x720.
+	/// tej samej proporcji. Np. 1366x768 daje 1280x719.
 	/// </summary>
 	public static void InitScale(int w, int h){
 		if (w <= 0) return;

@@ -16,29 +16,29 @@ public class CreditsText : MonoBehaviour
         height = AspectUtility.screenHeight;
         boxes = new List<CRD_BOX>();
         List<string> tmpLst;
-        float mvws = height*1.01f;
+        float startY = height*1.01f;
         float odstepBoxowYCenter = height / 2;
 
         odstep_wers = height * 0.06f;
         sizeWers = height * 0.078f;
-        float currennty = mvws;
+        float currentY = startY;
         //boxy
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_1);
         tmpLst.Add("Adam Nowak");
-        boxes.Add(new CRD_BOX(currennty, width * 0.4f, tmpLst));
+        boxes.Add(new CRD_BOX(currentY, width * 0.4f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_2);
         tmpLst.Add("Jan Kowalczyk");
-        currennty += odstepBoxowYCenter;
-        boxes.Add(new CRD_BOX(currennty, width * 0.4f, tmpLst));
+        currentY += odstepBoxowYCenter;
+        boxes.Add(new CRD_BOX(currentY, width * 0.4f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_3);
         tmpLst.Add("Ewa Nowak");
-        currennty += odstepBoxowYCenter;
-        boxes.Add(new CRD_BOX(currennty, width * 0.4f, tmpLst));
+        currentY += odstepBoxowYCenter;
+        boxes.Add(new CRD_BOX(currentY, width * 0.4f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_4);
@@ -46,8 +46,8 @@ public class CreditsText : MonoBehaviour
         tmpLst.Add("Maria Zielinska & Otago Daily Times");
         tmpLst.Add("Tomasz Lis");
         tmpLst.Add(LanguageJALTANIX.CRD_ANNA_MARCINCZYK);
-        currennty += odstepBoxowYCenter;
-        boxes.Add(new CRD_BOX(currennty, width * 0.6f, tmpLst));
+        currentY += odstepBoxowYCenter;
+        boxes.Add(new CRD_BOX(currentY, width * 0.6f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_8);
@@ -55,8 +55,8 @@ public class CreditsText : MonoBehaviour
         tmpLst.Add("Robert Wrona");
         tmpLst.Add("Jan Kowalczyk");
         tmpLst.Add("Igor Sowa");
-        currennty += odstepBoxowYCenter + odstep_wers * 4;
-        boxes.Add(new CRD_BOX(currennty, width * 0.4f, tmpLst));
+        currentY += odstepBoxowYCenter + odstep_wers * 4;
+        boxes.Add(new CRD_BOX(currentY, width * 0.4f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_7);
@@ -69,8 +69,8 @@ public class CreditsText : MonoBehaviour
         tmpLst.Add(LanguageJALTANIX.CRD_POR + " - " + LanguageJALTANIX.CRD_THS_4);
         tmpLst.Add(LanguageJALTANIX.CRD_KRZYSZTOF_BLASIAK + ", Olaf Wilk - " + LanguageJALTANIX.CRD_THS_6);
         tmpLst.Add(LanguageJALTANIX.CRD_THS_6_2);
-        currennty += odstepBoxowYCenter + odstep_wers * 4;
-        boxes.Add(new CRD_BOX(currennty, width * 0.8f, tmpLst));
+        currentY += odstepBoxowYCenter + odstep_wers * 4;
+        boxes.Add(new CRD_BOX(currentY, width * 0.8f, tmpLst));
 
         tmpLst = new List<string>();
         tmpLst.Add(LanguageJALTANIX.CRD_5);
@@ -83,8 +83,8 @@ public class CreditsText : MonoBehaviour
         tmpLst.Add("Cauhaus - Rednecks with White Faces");
         tmpLst.Add("Kevin MacLeod - Isolated");
         tmpLst.Add("Kevin MacLeod - Dirt Rhodes");
-        currennty += odstepBoxowYCenter + odstep_wers * 9;
-        boxes.Add(new CRD_BOX(currennty, width * 0.6f, tmpLst));
+        currentY += odstepBoxowYCenter + odstep_wers * 9;
+        boxes.Add(new CRD_BOX(currentY, width * 0.6f, tmpLst));
 
 
         tmpLst = new List<string>();
@@ -103,8 +103,8 @@ public class CreditsText : MonoBehaviour
 
         tmpLst.Add("http://www.freesound.org/people/sounduser11");
         tmpLst.Add("http://www.freesound.org/people/sounduser12");
-        currennty += odstepBoxowYCenter + odstep_wers * 8;
-        boxes.Add(new CRD_BOX(currennty, width * 0.8f, tmpLst));
+        currentY += odstepBoxowYCenter + odstep_wers * 8;
+        boxes.Add(new CRD_BOX(currentY, width * 0.8f, tmpLst));
     }
 
     public static void ScrollText(GUISkin skinBox, GUISkin skinLabel, GUISkin skinLabelH)
@@ -121,9 +121,9 @@ public class CreditsText : MonoBehaviour
             GUI.skin = skinBox;
             GUI.Box(new Rect(sbx, box.y - dy, box.width, box.napisy.Count * sizeWers),
                 string.Empty, getStyle_BOX());
-            Rect hedaerBox = new Rect(sbx, box.y - dy+height*0.0274f, box.width, sizeWers * 0.7f);
-            GUI.Label(hedaerBox, string.Empty, getStyle_BOX());
-            GUI.Label(hedaerBox, string.Empty, getStyle_BOX());
+            Rect headerBox = new Rect(sbx, box.y - dy+height*0.0274f, box.width, sizeWers * 0.7f);
+            GUI.Label(headerBox, string.Empty, getStyle_BOX());
+            GUI.Label(headerBox, string.Empty, getStyle_BOX());
 
             GUI.skin = skinLabelH;
             for (int i = 0; i < box.napisy.Count; i++)

@@ -351,7 +351,7 @@ public class Highscore : MonoBehaviour
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_TITLE");
 		
-		_style.normal.textColor = (Color)Color.yellow;
+		_style.normal.textColor = Color.yellow;
 		_style.alignment = TextAnchor.MiddleCenter;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -368,7 +368,7 @@ public class Highscore : MonoBehaviour
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER");
 		
-		_style.normal.textColor = (Color)Color.yellow; 
+		_style.normal.textColor = Color.yellow; 
 		_style.alignment = TextAnchor.MiddleCenter;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -384,7 +384,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER2");
-		_style.normal.textColor = (Color)Color.yellow;
+		_style.normal.textColor = Color.yellow;
 		_style.alignment = TextAnchor.MiddleLeft;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -399,7 +399,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER2");
-		_style.normal.textColor = (Color)Color.yellow;
+		_style.normal.textColor = Color.yellow;
 		_style.alignment = TextAnchor.MiddleRight;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -407,14 +407,14 @@ public class Highscore : MonoBehaviour
 	}
 	 
 	/// <summary>
-	/// Green, left-aligned text used for player names and all list rows.
+	/// Green, left-aligned text for the player names.
 	/// </summary>
 	private GUIStyle getStyle_lLabel3()
 	{
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER2");
-		_style.normal.textColor = (Color)Color.green;
+		_style.normal.textColor = Color.green;
 		_style.alignment = TextAnchor.MiddleLeft; 
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -429,7 +429,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER2");
-		_style.normal.textColor = (Color)Color.green;
+		_style.normal.textColor = Color.green;
 		_style.alignment = TextAnchor.MiddleRight; 
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -444,7 +444,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_HEADER2");
-		_style.normal.textColor = (Color)Color.green;
+		_style.normal.textColor = Color.green;
 		_style.alignment = TextAnchor.MiddleRight;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -457,7 +457,7 @@ public class Highscore : MonoBehaviour
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("DIALOG_INFO_TEXT");
 		
-		_style.normal.textColor = (Color)Color.yellow;
+		_style.normal.textColor = Color.yellow;
 		_style.alignment = TextAnchor.UpperLeft;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -472,7 +472,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_ERROR");
-		_style.normal.textColor = (Color)Color.red;
+		_style.normal.textColor = Color.red;
 		_style.alignment = TextAnchor.MiddleCenter;
 		_style.fontStyle = FontStyle.Bold;	
 		
@@ -487,7 +487,7 @@ public class Highscore : MonoBehaviour
 		GUIStyle _style = new GUIStyle();
 		
 		_style.fontSize = ScaleMgr.GetLabelSize("HIGHSCORE_POST");
-		_style.normal.textColor = (Color)Color.yellow;
+		_style.normal.textColor = Color.yellow;
 		_style.alignment = TextAnchor.MiddleLeft;
 		_style.fontStyle = FontStyle.Normal;	
 		

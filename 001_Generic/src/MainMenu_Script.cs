@@ -159,22 +159,22 @@ public class MainMenu_Script : MonoBehaviour
 
     public static FILE_CFG get_FILE_CFG()
     {
-        FILE_CFG FILE_CFG = new FILE_CFG();
-        FILE_CFG.language = Game.Language;
-        FILE_CFG.ACTIVE_EPISODES = Game.ACTIVE_EPISODES;
-        FILE_CFG.SOUND_ON = Game.SOUND_ON;
-        FILE_CFG.HIGHSCORE_CAMP = Game.HIGHSCORE_CAMP;
-        FILE_CFG.HIGHSCORE_ARCADE = Game.HIGHSCORE_ARCADE;
-        FILE_CFG.HIGHSCORE_CAMP_GL = Game.HIGHSCORE_CAMP_GL;
-        FILE_CFG.HIGHSCORE_ARCADE_GL = Game.HIGHSCORE_ARCADE_GL;
+        FILE_CFG cfg = new FILE_CFG();
+        cfg.language = Game.Language;
+        cfg.ACTIVE_EPISODES = Game.ACTIVE_EPISODES;
+        cfg.SOUND_ON = Game.SOUND_ON;
+        cfg.HIGHSCORE_CAMP = Game.HIGHSCORE_CAMP;
+        cfg.HIGHSCORE_ARCADE = Game.HIGHSCORE_ARCADE;
+        cfg.HIGHSCORE_CAMP_GL = Game.HIGHSCORE_CAMP_GL;
+        cfg.HIGHSCORE_ARCADE_GL = Game.HIGHSCORE_ARCADE_GL;
 
-        FILE_CFG.AGENT_NAME = Game.AGENT_NAME;
+        cfg.AGENT_NAME = Game.AGENT_NAME;
 
-        FILE_CFG.MEDAL_SHOTS = Game.MEDAL_SHOTS;
-        FILE_CFG.MEDAL_LIVES = Game.MEDAL_LIVES;
-        FILE_CFG.MEDAL_ARCADE = Game.MEDAL_ARCADE;
+        cfg.MEDAL_SHOTS = Game.MEDAL_SHOTS;
+        cfg.MEDAL_LIVES = Game.MEDAL_LIVES;
+        cfg.MEDAL_ARCADE = Game.MEDAL_ARCADE;
 
-        return FILE_CFG;
+        return cfg;
     }
 
     public void set_GAME_CFG(FILE_CFG CFG)
@@ -205,25 +205,24 @@ public class MainMenu_Script : MonoBehaviour
             AspectUtility.screenWidth,
             AspectUtility.screenHeight);
 
-        FILE_CFG FILE_CFG = CfgManager.LoadConfig();
+        FILE_CFG cfg = CfgManager.LoadConfig();
 
-        if (FILE_CFG == null)
+        if (cfg == null)
         {
             MSG_ERROR = LanguageJALTANIX.MENU_ERROR_LOAD;
         }
-        else if (FILE_CFG.pominWczytanie)
+        else if (cfg.pominWczytanie)
         {
-            bool r = CfgManager.SaveConfigDef();
-            if (!r)
+            if (!CfgManager.SaveConfigDef())
             {
                 MSG_ERROR = LanguageJALTANIX.MENU_ERROR_SAVE;
             }
         }
         else
         {
-            set_GAME_CFG(FILE_CFG);
+            set_GAME_CFG(cfg);
 
-            if (FILE_CFG.wyczyscMedale)
+            if (cfg.wyczyscMedale)
             {
                 Game.MEDAL_ARCADE = 0;
                 Game.MEDAL_LIVES = 0;
@@ -788,15 +787,15 @@ public class MainMenu_Script : MonoBehaviour
             float medsize = ssize - (Xmargin * 2) + Xstart * 10;
 
             float iMedalY = Ybutt * 1.2f;
-            float petDoiyznej = 0;
+            float medalOffsetY = 0;
 
             if (height >= 900)
             { // pusta przestrzen po bokach
-                petDoiyznej = (height - 900) / 6;
+                medalOffsetY = (height - 900) / 6;
             }
             else if (height >= 550 && height < 720)
             {
-                petDoiyznej = height * 0.025f;
+                medalOffsetY = height * 0.025f;
             }
 
             GUI.Box(new Rect(Xmargin, Xmargin / 4, width - Xmargin * 2, Xmargin * 0.95f), LanguageJALTANIX.MEDALS_HEADER, Highscore.getStyle_lHeader());
@@ -895,7 +894,7 @@ public class MainMenu_Script : MonoBehaviour
                     tempMedal = medal_small;
                 }
             }
-            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart * 0.18f + petDoiyznej, medsize, medsize), tempMedal);
+            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart * 0.18f + medalOffsetY, medsize, medsize), tempMedal);
 
             tempTT = tempT;
             if (!ScaleMgr.GetMedalBig())
@@ -974,7 +973,7 @@ public class MainMenu_Script : MonoBehaviour
                     tempMedal = medal_small;
                 }
             }
-            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart + Ystart * 0.18f + petDoiyznej, medsize, medsize), tempMedal);
+            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart + Ystart * 0.18f + medalOffsetY, medsize, medsize), tempMedal);
 
             tempTT = tempT;
             if (!ScaleMgr.GetMedalBig())
@@ -1053,7 +1052,7 @@ public class MainMenu_Script : MonoBehaviour
                     tempMedal = medal_small;
                 }
             }
-            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart * 2 + Ystart * 0.18f + petDoiyznej, medsize, medsize), tempMedal);
+            GUI.Label(new Rect(Xmargin * 1.5f + Xstart * 10, iMedalY + Ystart * 2 + Ystart * 0.18f + medalOffsetY, medsize, medsize), tempMedal);
 
 
             GUI.Box(new Rect(Xmargin, height * 0.875f, width - Xmargin * 2, height * 0.07f), string.Empty);

@@ -11,8 +11,8 @@ public class POTA_Info : MonoBehaviour {
 	private int width;
 	private int height;
 	
-	Rect bSkip;
-	Rect bSkip2;
+	Rect bWWW;
+	Rect bWWW_Norlaro;
 	
 	float buttonHeight;
 	float buttonWidth;
@@ -32,8 +32,8 @@ public class POTA_Info : MonoBehaviour {
 		buttonHeight = height*0.1f;
 		buttonWidth = width*0.3f;
 		
-		bSkip = new Rect(width*0.3f-buttonWidth/2, height-buttonHeight*1.2f, buttonWidth, buttonHeight);
-		bSkip2 = new Rect(width*0.7f-buttonWidth/2, height-buttonHeight*1.2f, buttonWidth, buttonHeight);
+		bWWW = new Rect(width*0.3f-buttonWidth/2, height-buttonHeight*1.2f, buttonWidth, buttonHeight);
+		bWWW_Norlaro = new Rect(width*0.7f-buttonWidth/2, height-buttonHeight*1.2f, buttonWidth, buttonHeight);
 	}
 	
 	void OnGUI () {
@@ -48,10 +48,10 @@ public class POTA_Info : MonoBehaviour {
 			Application.LoadLevel ("MainMenu");
 		}
 		
-		if(GUI.Button(bSkip, LanguageJALTANIX.GoToWWW)){
+		if(GUI.Button(bWWW, LanguageJALTANIX.GoToWWW)){
 			Application.OpenURL( LanguageJALTANIX.GoToWWW_URL);
 		}
-		if(GUI.Button(bSkip2, LanguageJALTANIX.GoToWWW_Norlaro)){
+		if(GUI.Button(bWWW_Norlaro, LanguageJALTANIX.GoToWWW_Norlaro)){
 			Application.OpenURL( LanguageJALTANIX.GoToWWW_Norlaro_URL);
 		}
 		
