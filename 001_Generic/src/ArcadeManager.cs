@@ -15,12 +15,12 @@ public class ArcadeManager : MonoBehaviour {
 	//jeden generator na wszystkie losowania: nowe generatory z tej samej chwili losuja to samo
 	private static System.Random random = new System.Random();
 	
-	// wywo³ywane gdy starty z menu
+	// wywoływane gdy starty z menu
 	public static void Begin_Arcade(){
 		Application.LoadLevel("map_arcade");
 	}
 	
-	//inicjacja trybu aready po wejœciu do mapy
+	//inicjacja trybu aready po wejściu do mapy
 	public static void Create_Arcade(){
 		Game.ResetLevel();
 		Game.SCORE=0;
@@ -38,9 +38,9 @@ public class ArcadeManager : MonoBehaviour {
 		Create_Enemy(newPos);
 	}
 	
-	//wywo³ywane po zabiciu wszystkich wrogów
+	//wywoływane po zabiciu wszystkich wrogów
 	public static void NextLevel(){
-		//zwiêkszamy numer levelu arcade
+		//zwiększamy numer levelu arcade
 		CURR_LEVEL++;
 		
 		int timeMul= CURR_LEVEL/20;
@@ -145,30 +145,27 @@ public class ArcadeManager : MonoBehaviour {
 			posMIN= -2;
 		}
 		
-		System.Random rd = random;
 		double difference= posMAX-posMIN;
-		double rn= rd.NextDouble();
+		double rn= random.NextDouble();
 		double resd= rn*difference + posMIN;
 		float res= (float) resd;
 		return res;				
 	}
 	
-	//losuj pozcyje y - od 8 do 11 (w górê)
+	//losuj pozcyje y - od 8 do 11 (w górę)
 	public static float getRandomPosY(){
 		float posMAX=  11f;
 		float posMIN=  8f;
 		
-		System.Random rd = random;
 		double difference= posMAX-posMIN;
-		double rn= rd.NextDouble();
+		double rn= random.NextDouble();
 		double resd= rn*difference + posMIN;
 		float res= (float) resd;
 		return res;				
 	}
 	
 	public static int getRandomEnemySize(int sizeMin, int sizeMax){
-		System.Random rd = random;
-		int res= rd.Next(sizeMin, sizeMax);
+		int res= random.Next(sizeMin, sizeMax);
 		return res;
 	}
 	
@@ -213,9 +210,8 @@ public class ArcadeManager : MonoBehaviour {
 			break;
 		}
 		
-		System.Random rd = random;
 		double difference= skrzyniaPosMAX-skrzyniaPosMIN;
-		double rn= rd.NextDouble();
+		double rn= random.NextDouble();
 		double resd= rn*difference + skrzyniaPosMIN;
 		float res= (float) resd;
 		return res;	
@@ -254,7 +250,7 @@ public class ArcadeManager : MonoBehaviour {
 		}
 		Vector3 newPos=new Vector3(ArcadeManager.getRandomSkrzyniaPos(),14, 0);
 		
-		//wybieranie kszta³tu
+		//wybieranie kształtu
 		 
 		SkrzyniaType shp=	SkrzyniaType.Niespodzianka	;
 		if(!niesp){
@@ -262,8 +258,8 @@ public class ArcadeManager : MonoBehaviour {
 		}
 		
 		GameObject createSkrzynia=(GameObject)GameObject.Instantiate(Game.GAME_INSTANCE.Skrzynia,newPos, Quaternion.identity);
-		SkrzyniaScript newSip=	(SkrzyniaScript)createSkrzynia.GetComponent("SkrzyniaScript");
-		newSip.SetType(shp);
+		SkrzyniaScript skrzyniaScript=	(SkrzyniaScript)createSkrzynia.GetComponent("SkrzyniaScript");
+		skrzyniaScript.SetType(shp);
 	}
 	
 	public static void Create_Skrzynia(SkrzyniaType skrzType){
@@ -273,8 +269,8 @@ public class ArcadeManager : MonoBehaviour {
 		Vector3 newPos=new Vector3(ArcadeManager.getRandomSkrzyniaPos(),14, 0);
 		
 		GameObject createSkrzynia=(GameObject)GameObject.Instantiate(Game.GAME_INSTANCE.Skrzynia,newPos, Quaternion.identity);
-		SkrzyniaScript newSip=	(SkrzyniaScript)createSkrzynia.GetComponent("SkrzyniaScript");
-		newSip.SetType(skrzType);
+		SkrzyniaScript skrzyniaScript=	(SkrzyniaScript)createSkrzynia.GetComponent("SkrzyniaScript");
+		skrzyniaScript.SetType(skrzType);
 	}
 	
 	

@@ -51,19 +51,19 @@ public class ArcadeTimer : MonoBehaviour
 	{
 		this.width = AspectUtility.screenWidth;
 		this.height = AspectUtility.screenHeight;
-		this.timerRect = new Rect((float)this.width * 0.95f, (float)this.height * 0.016f, (float)this.width * 0.1f, (float)this.height * 0.1f);
-		float num = (float)this.width * 0.1f;
-		float num2 = (float)this.height * 0.08f;
-		if (num > 100f)
+		this.timerRect = new Rect(this.width * 0.95f, this.height * 0.016f, this.width * 0.1f, this.height * 0.1f);
+		float boxWidth = this.width * 0.1f;
+		float boxHeight = this.height * 0.08f;
+		if (boxWidth > 100f)
 		{
-			num = 100f;
+			boxWidth = 100f;
 		}
-		if (num2 > 45f)
+		if (boxHeight > 45f)
 		{
-			num2 = 45f;
+			boxHeight = 45f;
 		}
-		this.timerRect = new Rect((float)this.width * 0.85f, (float)this.height * 0.03f, (float)this.width * 0.1f, (float)this.height * 0.08f);
-		this.timerRect2 = new Rect((float)this.width * 0.85f, (float)this.height * 0.04f, (float)this.width * 0.1f, (float)this.height * 0.06f);
+		this.timerRect = new Rect(this.width * 0.85f, this.height * 0.03f, this.width * 0.1f, this.height * 0.08f);
+		this.timerRect2 = new Rect(this.width * 0.85f, this.height * 0.04f, this.width * 0.1f, this.height * 0.06f);
 		ArcadeTimer.currLvlTime = ArcadeTimer.levelTimeMul;
 		this.countDownSeconds = ArcadeTimer.currLvlTime;
 	}
@@ -98,33 +98,33 @@ public class ArcadeTimer : MonoBehaviour
 				// >2 checks are used.
 				this.ileStworow = (ArcadeManager.CURR_LEVEL + 1) / 49 + 1;
 				this.nextPos = ArcadeManager.GetRandomPos();
-				bool flag = false;
-				int num = 0;
+				bool posFound = false;
+				int draws = 0;
 				if (this.ileStworow > 1)
 				{
 					// The position is redrawn until it passes isPosDiff, with at most 20 draws.
 					// After the 20th draw the last position is kept even if it is too close.
-					while (!flag)
+					while (!posFound)
 					{
 						this.nextPos2 = ArcadeManager.GetRandomPos();
-						num++;
-						if (this.isPosDiff(this.nextPos, this.nextPos2) || num == 20)
+						draws++;
+						if (this.isPosDiff(this.nextPos, this.nextPos2) || draws == 20)
 						{
-							flag = true;
+							posFound = true;
 						}
 					}
 				}
 				if (this.ileStworow > 2)
 				{
-					flag = false;
-					num = 0;
-					while (!flag)
+					posFound = false;
+					draws = 0;
+					while (!posFound)
 					{
 						this.nextPos3 = ArcadeManager.GetRandomPos();
-						num++;
-						if ((this.isPosDiff(this.nextPos2, this.nextPos3) && this.isPosDiff(this.nextPos, this.nextPos3)) || num == 20)
+						draws++;
+						if ((this.isPosDiff(this.nextPos2, this.nextPos3) && this.isPosDiff(this.nextPos, this.nextPos3)) || draws == 20)
 						{
-							flag = true;
+							posFound = true;
 						}
 					}
 				}

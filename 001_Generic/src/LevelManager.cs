@@ -276,7 +276,7 @@ public class LevelManager : MonoBehaviour {
 	}
 	
 	/**
-	 * Metoda odpowiedzialna za dodawanhal platformy, operuje na przekazanym wzorcu platformy(pack) i gamblementzie na scenie
+	 * Metoda odpowiedzialna za dodawanie platformy, operuje na przekazanym wzorcu platformy(pack) i położeniu (pos) na scenie
 	 * */
 	public static void AddPlatform(Transform pack, Vector3 pos){
 		Transform platform = (Transform) Instantiate(pack,pos,Quaternion.identity);
@@ -288,48 +288,48 @@ public class LevelManager : MonoBehaviour {
 	 * */
 	public static void AddPortal(int generators, int HP){
 		Transform PE = (Transform)Instantiate(Game.GAME_INSTANCE.PortalEffectBig, new Vector3(-1.25f,10.8f,1f), Quaternion.identity);
-		Game.PortalOnEndLevel = ((Transform)PE).gameObject;
+		Game.PortalOnEndLevel = PE.gameObject;
 		Transform PT = (Transform) Instantiate(Game.GAME_INSTANCE.PortalTargetEnd, new Vector3(-1.25f,10.3f,1.5f), Quaternion.identity);
 		switch(generators){
 			case 2:{
 				Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-10f,12f,0f), Quaternion.identity);
-				((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(7.5f,12f,0f), Quaternion.identity);	
-				((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 				break;
 			}
 			case 3:{
 				Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-11.38723f,12f,0f), Quaternion.identity);
-				((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(8.186753f,12f,0f), Quaternion.identity);
-				((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L2 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-1.149282f,14.15998f,0f), Quaternion.identity);
-				((LightningBolt)L2.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L2.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L2.GetComponent("PortalGenerator")).HP=HP;
 				break;
 			}
 			case 4:{
 				Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-11.38723f,12f,0f), Quaternion.identity);
-				((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(8.186753f,12f,0f), Quaternion.identity);
-				((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L2 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-4.149282f,14.15998f,0f), Quaternion.identity);
-				((LightningBolt)L2.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L2.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L2.GetComponent("PortalGenerator")).HP=HP;
 				
 				Transform L3 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(3.149282f,14.15998f,0f), Quaternion.identity);
-				((LightningBolt)L3.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L3.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L3.GetComponent("PortalGenerator")).HP=HP;
 				break;
 			}
@@ -337,71 +337,71 @@ public class LevelManager : MonoBehaviour {
 				if(Game.CURR_EPISODE!=9)
 				{
 					Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-11.38723f,12f,0f), Quaternion.identity);
-					((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(8.186753f,12f,0f), Quaternion.identity);
-					((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L2 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-1.149282f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L2.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L2.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L2.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L3 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-6.149282f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L3.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L3.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L3.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L4 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(4.149282f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L4.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L4.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L4.GetComponent("PortalGenerator")).HP=HP;
 				}else{
 					//EP-9
 					Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-13.38723f,12f,0f), Quaternion.identity);
-					((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(10.59f,12f,0f), Quaternion.identity);
-					((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L2 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-1.149282f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L2.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L2.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L2.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L3 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-8f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L3.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L3.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L3.GetComponent("PortalGenerator")).HP=HP;
 					
 					Transform L4 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(4.149282f,14.15998f,0f), Quaternion.identity);
-					((LightningBolt)L4.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+					((LightningBolt)L4.GetComponent("LightningBolt")).target = PT.transform;
 					((PortalGenerator)L4.GetComponent("PortalGenerator")).HP=HP;
 				}	
 				break;
 			}
 			case 6:{
 				Transform L0 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-13.8f,12f,0f), Quaternion.identity);
-				((LightningBolt)L0.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L0.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L0.GetComponent("PortalGenerator")).HP=HP;
 							
 				Transform L1 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(11.5f,12f,0f), Quaternion.identity);
-				((LightningBolt)L1.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L1.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L1.GetComponent("PortalGenerator")).HP=HP;
 							
 				Transform L2 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-5.5f,14.15998f,0f), Quaternion.identity);
-				((LightningBolt)L2.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L2.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L2.GetComponent("PortalGenerator")).HP=HP;
 							
 				Transform L3 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(3.15f,14.15998f,0f), Quaternion.identity);
-				((LightningBolt)L3.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L3.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L3.GetComponent("PortalGenerator")).HP=HP;
 							
 				Transform L4 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(-9.5f,13f,0f), Quaternion.identity);
-				((LightningBolt)L4.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L4.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L4.GetComponent("PortalGenerator")).HP=HP;
 							
 				Transform L5 = (Transform) Instantiate(Game.GAME_INSTANCE.PortalSourcePrefab, new Vector3(7.15f,13f,0f), Quaternion.identity);
-				((LightningBolt)L5.GetComponent("LightningBolt")).target = ((Transform)PT).transform;
+				((LightningBolt)L5.GetComponent("LightningBolt")).target = PT.transform;
 				((PortalGenerator)L5.GetComponent("PortalGenerator")).HP=HP;
 				break;
 			}
@@ -1924,22 +1924,22 @@ public class LevelManager : MonoBehaviour {
 			case 1: //default
 			default:
 				en = ((Transform)Instantiate(Game.GAME_INSTANCE.Enemy_Prefab_high, pos, Quaternion.identity)).gameObject;
-				en.transform.localScale = new Vector3 ((float)Game.Enemy1_size, (float)Game.Enemy1_size, (float)Game.Enemy1_size);
+				en.transform.localScale = new Vector3 (Game.Enemy1_size, Game.Enemy1_size, Game.Enemy1_size);
 				break;
 	
 			case 2:
 				en = ((Transform)Instantiate(Game.GAME_INSTANCE.Enemy_Prefab_high, pos, Quaternion.identity)).gameObject;
-				en.transform.localScale = new Vector3 ((float)Game.Enemy2_size, (float)Game.Enemy2_size, (float)Game.Enemy2_size);
+				en.transform.localScale = new Vector3 (Game.Enemy2_size, Game.Enemy2_size, Game.Enemy2_size);
 				break;
 	
 			case 3:
 				en = ((Transform)Instantiate(Game.GAME_INSTANCE.Enemy_Prefab_low, pos, Quaternion.identity)).gameObject;
-				en.transform.localScale = new Vector3 ((float)Game.Enemy3_size, (float)Game.Enemy3_size, (float)Game.Enemy3_size);
+				en.transform.localScale = new Vector3 (Game.Enemy3_size, Game.Enemy3_size, Game.Enemy3_size);
 				break;
 				
 			case 4:
 				en = ((Transform)Instantiate(Game.GAME_INSTANCE.Enemy_Prefab_low, pos, Quaternion.identity)).gameObject;
-				en.transform.localScale = new Vector3 ((float)Game.Enemy4_size, (float)Game.Enemy4_size, (float)Game.Enemy4_size);
+				en.transform.localScale = new Vector3 (Game.Enemy4_size, Game.Enemy4_size, Game.Enemy4_size);
 				break;
 		}
 		//dodajemy jej identyfikator na podstawie GUID

@@ -245,7 +245,7 @@ public class MapCampaign : MonoBehaviour
         // OnGUI przychodzi kilka razy na klatke (layout, repaint, wejscie): czas i kamera raz, przy repaint
         if (Event.current.type == EventType.Repaint)
         {
-            time += 1 * Time.deltaTime;
+            time += Time.deltaTime;
 
             switch (Game.CURR_EPISODE)
             { 
@@ -284,8 +284,6 @@ public class MapCampaign : MonoBehaviour
             }
         }
         
-        DateTime now = DateTime.Now;
-        
         if (Input.GetKey(KeyCode.Escape))
         {
             Application.LoadLevel("MainMenu");
@@ -321,8 +319,7 @@ public class MapCampaign : MonoBehaviour
             if (width == 960)
                 rectLdn = new Rect(width / 2 - (width / 7.5f) / 4, height + (height * 0.01f), width / 6.5f, height * 0.04f);
 
-            GUIStyle styleBigAvail = getStyle_lLoading();
-            GUI.Box(rectLdn, LanguageJALTANIX.LOADING, styleBigAvail);
+            GUI.Box(rectLdn, LanguageJALTANIX.LOADING, getStyle_lLoading());
         }
     }
 
@@ -333,7 +330,6 @@ public class MapCampaign : MonoBehaviour
         float x_p2 = -1.10f;
         float y_p2 = 258.30f;
         int max_interval = 10;
-        float zoom_interval = 60.0f;
 
         LineRenderer l1 = (LineRenderer)Line1.GetComponent("LineRenderer");
 

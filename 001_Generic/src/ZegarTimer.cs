@@ -9,7 +9,7 @@ public class ZegarTimer : MonoBehaviour
     public bool afterPause = true;
 
     int countDownSeconds = 0;
-    int countDownSeconds2 = 0;
+    int shakeCountDownSeconds = 0;
     int restSecods = 0;
     int roundedRestSeconds = 0;
     float prevTime = 0;
@@ -17,7 +17,7 @@ public class ZegarTimer : MonoBehaviour
 
     void Start() {
         countDownSeconds = timeMul;
-        countDownSeconds2 = timeMul - 2;
+        shakeCountDownSeconds = timeMul - 2;
     }
 
     void Update()
@@ -33,10 +33,10 @@ public class ZegarTimer : MonoBehaviour
             currTime = Time.time;
             if (currTime - prevTime > 1f) {
                 countDownSeconds --;
-                countDownSeconds2 --;
+                shakeCountDownSeconds --;
                 prevTime = currTime;
             }
-            if (countDownSeconds2 == 0) {
+            if (shakeCountDownSeconds == 0) {
                 Game.isZegarShake = true; // shake zegar sprite image
             }
             if (countDownSeconds == 0) {
@@ -44,7 +44,7 @@ public class ZegarTimer : MonoBehaviour
                 Game.isZegar = false;
                 Game.isZegarShake = false;
                 countDownSeconds = timeMul;
-                countDownSeconds2 = timeMul - 2;
+                shakeCountDownSeconds = timeMul - 2;
             }
         }
     }
