@@ -46,13 +46,13 @@ public class Intro_EP1 : MonoBehaviour {
 		lLab3 = new Rect(width*0.19f, height*0.59f, width*0.7f, height*0.12f);
 		
 		if( width < 720 ) {
-			buttonHeight = (float)height * 0.05f;
+			buttonHeight = height * 0.05f;
 		}
 		else {
-			buttonHeight = (float)height * 0.04f;
+			buttonHeight = height * 0.04f;
 		}
 		buttonWidth = width / 10;
-		bSkip = new Rect(buttonHeight, (float)height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
+		bSkip = new Rect(buttonHeight, height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
 	}
 	
 	void OnGUI() {
@@ -88,7 +88,7 @@ public class Intro_EP1 : MonoBehaviour {
 		
 		if( Input.anyKey ) {
 			
-			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= 200) {
+			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= AppConfig.KEY_MILLIS_INTRO) {
 				lastKeyTime = currTime;
 				if( currScreen == max_Screen ) {
 					showLDN = true;
@@ -101,7 +101,7 @@ public class Intro_EP1 : MonoBehaviour {
 		}
 		
 		if( showLDN ) {
-			GUI.Box(new Rect(width/2-((width/7.5f/4)), (float)height-((float)(height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, getStyle_lLoading());
+			GUI.Box(new Rect(width/2-((width/7.5f/4)), height-((height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, getStyle_lLoading());
 		}
 	}
 	

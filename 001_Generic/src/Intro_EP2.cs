@@ -35,7 +35,7 @@ public class Intro_EP2 : MonoBehaviour {
 			
 		width = AspectUtility.screenWidth;
         height = AspectUtility.screenHeight;
-        margin = (float)width * 0.0125f;
+        margin = width * 0.0125f;
 
         if( width < 720 ) {
             lKomunik = new Rect(width*0.125f, height*0.65f, width*0.75f, height*0.14f);
@@ -88,13 +88,13 @@ public class Intro_EP2 : MonoBehaviour {
         }
 		
 		if( width < 720 ) {
-			buttonHeight = (float)height * 0.05f;
+			buttonHeight = height * 0.05f;
 		}
 		else {
-			buttonHeight = (float)height * 0.04f;
+			buttonHeight = height * 0.04f;
 		}
 		buttonWidth = width / 10;
-        bSkip = new Rect(buttonHeight, (float)height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
+        bSkip = new Rect(buttonHeight, height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
 	}
 	
 	void OnGUI() {
@@ -126,7 +126,7 @@ public class Intro_EP2 : MonoBehaviour {
 		
 		if( Input.anyKey ) {
 			
-			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= 200) {
+			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= AppConfig.KEY_MILLIS_INTRO) {
 				lastKeyTime = currTime;
 				if( currScreen == max_Screen ) {
 					showLDN = true;
@@ -139,7 +139,7 @@ public class Intro_EP2 : MonoBehaviour {
 		}
 		
 		if( showLDN ) {
-			GUI.Box(new Rect(width/2-((width/7.5f/4)), (float)height-((float)(height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading());
+			GUI.Box(new Rect(width/2-((width/7.5f/4)), height-((height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading());
 		}
 	}
 }

@@ -34,7 +34,7 @@ public class Intro_EP3 : MonoBehaviour {
 			
 		width = AspectUtility.screenWidth;
         height = AspectUtility.screenHeight;
-        margin = (float)width * 0.0125f;
+        margin = width * 0.0125f;
 
         lLab1 = new Rect(width*0.19f, height*0.15f, width*0.7f, height*0.1f);
 
@@ -75,13 +75,13 @@ public class Intro_EP3 : MonoBehaviour {
 		lLab2 = new Rect(width*0.4f, height*0.5f, width*0.28f, height*0.048f);
 		
 		if( width < 720 ) {
-			buttonHeight = (float)height * 0.05f;
+			buttonHeight = height * 0.05f;
 		}
 		else {
-			buttonHeight = (float)height * 0.04f;
+			buttonHeight = height * 0.04f;
 		}
 		buttonWidth = width / 10;
-        bSkip = new Rect(buttonHeight, (float)height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
+        bSkip = new Rect(buttonHeight, height-(buttonHeight*1.5f), buttonWidth, buttonHeight);
 	}
 	
 	void OnGUI() {
@@ -109,7 +109,7 @@ public class Intro_EP3 : MonoBehaviour {
 		
 		if( Input.anyKey ) {
 			
-			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= 200) {
+			if( currTime.Subtract(lastKeyTime).TotalMilliseconds >= AppConfig.KEY_MILLIS_INTRO) {
 				lastKeyTime = currTime;
 				if( currScreen == max_Screen ) {
 					showLDN = true;
@@ -122,16 +122,16 @@ public class Intro_EP3 : MonoBehaviour {
 		}
 		
 		if( showLDN ) {
-			GUI.Box(new Rect(width/2-((width/7.5f/4)), (float)height-((float)(height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading());
+			GUI.Box(new Rect(width/2-((width/7.5f/4)), height-((height/24)*1.5f), (width/7.5f), height/24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading());
 		}
 	}
 	
 	public static GUIStyle getStyle_Label_Opis() {
-        GUIStyle lableStyle = GUI.skin.GetStyle( "Box" );
-        lableStyle.fontSize = ScaleMgr.GetLabelSize("INTRO_TEXT_LAB");
-        lableStyle.normal.textColor = Color.black;
-        lableStyle.alignment = TextAnchor.MiddleCenter;
-        lableStyle.wordWrap = true;
-        return lableStyle;
+        GUIStyle labelStyle = GUI.skin.GetStyle( "Box" );
+        labelStyle.fontSize = ScaleMgr.GetLabelSize("INTRO_TEXT_LAB");
+        labelStyle.normal.textColor = Color.black;
+        labelStyle.alignment = TextAnchor.MiddleCenter;
+        labelStyle.wordWrap = true;
+        return labelStyle;
     }
 }

@@ -31,7 +31,7 @@ public class Intro_EP5 : MonoBehaviour
         }
         width = AspectUtility.screenWidth;
         height = AspectUtility.screenHeight;
-        margin = (float)width * 0.0125f;
+        margin = width * 0.0125f;
         if (width < 720)
         {
             lLab0 = new Rect( width * 0.1f, height * 0.05f, width * 0.18f, height * 0.065f );
@@ -76,14 +76,14 @@ public class Intro_EP5 : MonoBehaviour
         }
         if (width < 720)
         {
-            buttonHeight = (float)height * 0.05f;
+            buttonHeight = height * 0.05f;
         }
         else
         {
-            buttonHeight = (float)height * 0.04f;
+            buttonHeight = height * 0.04f;
         }
         buttonWidth = width / 10;
-        bSkip = new Rect( buttonHeight, (float)height-(buttonHeight*1.5f), buttonWidth, buttonHeight );
+        bSkip = new Rect( buttonHeight, height-(buttonHeight*1.5f), buttonWidth, buttonHeight );
 	}
 	
 	void OnGUI()
@@ -105,7 +105,7 @@ public class Intro_EP5 : MonoBehaviour
 		DateTime currTime = DateTime.Now;
 		if( Input.anyKey )
         {
-			if( currTime.Subtract( lastKeyTime ).TotalMilliseconds >= 200)
+			if( currTime.Subtract( lastKeyTime ).TotalMilliseconds >= AppConfig.KEY_MILLIS_INTRO)
             {
 				lastKeyTime = currTime;
 				if( currScreen == max_Screen )
@@ -121,16 +121,16 @@ public class Intro_EP5 : MonoBehaviour
 		}
 		if( showLDN ) 
         {
-			GUI.Box( new Rect( width / 2 - ( ( width / 7.5f / 4 ) ), ( float )height - ( ( float )( height / 24 ) * 1.5f ), ( width / 7.5f ), height / 24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading() );
+			GUI.Box( new Rect( width / 2 - ( ( width / 7.5f / 4 ) ), height - ( ( height / 24 ) * 1.5f ), ( width / 7.5f ), height / 24), LanguageJALTANIX.LOADING, Intro_EP1.getStyle_lLoading() );
 		}
 	}
 	
 	public static GUIStyle getStyle_Label_Text() {
-        GUIStyle lableStyle = GUI.skin.GetStyle( "Box" );
-        lableStyle.fontSize = ScaleMgr.GetLabelSize("INTRO_BOSS");
-        lableStyle.normal.textColor = Color.black;
-        lableStyle.alignment = TextAnchor.UpperCenter;
-        lableStyle.wordWrap = true;
-        return lableStyle;
+        GUIStyle labelStyle = GUI.skin.GetStyle( "Box" );
+        labelStyle.fontSize = ScaleMgr.GetLabelSize("INTRO_BOSS");
+        labelStyle.normal.textColor = Color.black;
+        labelStyle.alignment = TextAnchor.UpperCenter;
+        labelStyle.wordWrap = true;
+        return labelStyle;
     }
 }

@@ -134,7 +134,7 @@ public class Intro_EP8 : MonoBehaviour
 
         if (Input.anyKey)
         {
-            if (time.Subtract(lastKeyTime).TotalMilliseconds >= 200)
+            if (time.Subtract(lastKeyTime).TotalMilliseconds >= AppConfig.KEY_MILLIS_INTRO)
             {
                 lastKeyTime = time;
 

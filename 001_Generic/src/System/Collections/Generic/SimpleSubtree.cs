@@ -1,5 +1,6 @@
 /*
- * Declares an empty MonoBehaviour and SimpleSubtree, a node type with its own Add overload.
+ * Declares an empty MonoBehaviour and SimpleSubtree, a node type that SimpleTreeNode's Add takes
+ * as a subtree.
  */
 using UnityEngine;
 
